@@ -1,0 +1,17 @@
+namespace Online.Mapping
+{
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Ink;
+    using Microsoft.Maps.MapControl;
+
+    /// <summary>
+    /// One turn-by-turn step of a route leg, with markup already stripped from its text.
+    /// </summary>
+    public class DirectionInstructions
+    {
+        public string Description { get; set; }
+
+        public double Distance { get; set; }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using Online.SolleVia.Data.Web;
+using System.ComponentModel;
+
+namespace OnlineOrdering.Views
+{
+    public class PackageProductGroupImageConverter : IValueConverter
+    {
+        /// <summary>
+        /// The designer gets a bare "NoImage.png"; at run time the result is a Uri under the
+        /// ImagesFolder setting.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            if (DesignerProperties.IsInDesignTool)
+                return "NoImage.png";
+            else
+            {
+                var imagesFolder = ConfigurationSettings.AppSettings["ImagesFolder"];
+                string filename = "";
+
+                if (value is OnlinePackageItem)
+                {
+                    filename = (value as OnlinePackageItem).tImageName;
+                }
+
+                if (value is PackageProductGroup)
+                {
+                    var value2 = (PackageProductGroup)value;
+                    // A group shows the image of its item with the lowest nlGroupSequence; an
+                    // empty group keeps an empty filename.
+                    if (value2.Items.Count > 0) filename = value2.Items.OrderBy(q => q.nlGroupSequence).FirstOrDefault().tImageName;
+                }
+
+                Uri uri = null;
+
+                // The fallback depends on the value, not the filename, so an item with no image
+                // name yields the folder path alone.
+                if (value == null || string.IsNullOrEmpty(value.ToString()))
+                    return uri = new Uri(imagesFolder + "NoImage.png", UriKind.RelativeOrAbsolute);
+                else
+                {
+                    uri = new Uri(string.Format(imagesFolder + filename, new object[0]), UriKind.RelativeOrAbsolute);
+
+                    return uri;
+                }
+
+            }
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -2,9 +2,6 @@ namespace Online.Mapping
 {
     using System.Collections.Generic;
     using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Documents;
-    using System.Windows.Ink;
     using System.Windows.Media;
     using Microsoft.Maps.MapControl;
     using Online.Mapping.RouteService;

@@ -1,8 +1,6 @@
 namespace Online.Mapping
 {
     using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
     using Microsoft.Maps.MapControl;
 
     /// <summary>

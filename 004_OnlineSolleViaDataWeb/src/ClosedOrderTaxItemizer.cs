@@ -8,7 +8,6 @@ namespace Online.SolleVia.Data.Web
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
     using System.Xml.Serialization;
-    using Online.SolleVia.Language;
 
     #endregion
 

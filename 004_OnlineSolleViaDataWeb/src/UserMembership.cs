@@ -4,7 +4,6 @@ namespace Online.SolleVia.Data.Web {
     using System.ComponentModel.DataAnnotations;
     using System.ServiceModel;
     using System.ServiceModel.DomainServices.Client;
-    using Online.SolleVia.Data.Resources;
     
     
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Windows;
 using System.Windows.Browser;
-using AppMessages;
+using LoginChanged = OnlineOrdering.AppMessages.LoginChanged;
 using GalaSoft.MvvmLight.Threading;
 using Online.SolleVia.Data.Web;
 using OnlineOrdering.ViewModels;

@@ -5,7 +5,8 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight.Messaging;
 using Online.SolleVia.Data.Web;
-using OnlineOrdering.AppMessages;
+using AccountMessage = OnlineOrdering.AppMessages.AccountMessage;
+using ShowChangePasswordScreen = OnlineOrdering.AppMessages.ShowChangePasswordScreen;
 
 namespace OnlineOrdering.ViewModels
 {

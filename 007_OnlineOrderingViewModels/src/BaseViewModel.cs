@@ -15,7 +15,7 @@ namespace OnlineOrdering.ViewModels
     public class BaseViewModel : ViewModelBase, INotifyDataErrorInfo
     {
         private readonly Dictionary<string, List<string>> _currentErrors;
-        public ApplicationResourses language = null;
+        public ApplicationResourses language { get; set; }
         private IDataSource _dataService = null;
          
         public BaseViewModel()

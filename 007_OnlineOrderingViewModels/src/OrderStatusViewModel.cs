@@ -1,6 +1,5 @@
 using System.ServiceModel.DomainServices.Client;
 using Online.SolleVia.Data.Web;
-using OnlineOrdering.AppMessages;
 using GalaSoft.MvvmLight.Threading;
 
 namespace OnlineOrdering.ViewModels

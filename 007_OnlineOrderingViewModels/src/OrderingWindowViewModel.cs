@@ -12,8 +12,6 @@ using System.Windows.Controls;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using MvvmLightLibrary;
-using OnlineOrdering.AppMessages;
 using Online.SolleVia.Data.Web;
 
 #endregion
@@ -59,7 +57,7 @@ namespace OnlineOrdering.ViewModels
         private int _selectedModifier;
         private OpenOrderItem _currentPackageHeaderItem;
         private ObservableCollection<OnlineBaseSalesItemGroup> _selectedBaseItemGroups;
-        private OrderStatus _currentStatus = OrderStatus.Ordering;
+        private OrderStatus _currentStatus = OrderStatus.Order;
 
         #endregion Private Fields
 
@@ -134,7 +132,7 @@ namespace OnlineOrdering.ViewModels
                 AppMessages.RefreshOrder.Register(this, (r) => RaisePropertyChanged("CurrentOrder"));
 
                 //Window Config
-                CurrentStatus = OrderStatus.Ordering;
+                CurrentStatus = OrderStatus.Order;
                 Quantity = 1;
 
                 //Commands
@@ -257,7 +255,9 @@ namespace OnlineOrdering.ViewModels
                 if (OnlineOrderingInformation.PassedInStoreNumber != 0)
                 {
                     CurrentSelectedOutlet = OnlineOrderingInformation.PassedInStoreNumber;
+#if LATER_VIEWMODELS
                     ViewModelLocator.LocationWindow.CurrentOutlet = OnlineOrderingInformation.PassedInStoreNumber;
+#endif
                 }
                 else
                     WindowLoadedCmd = new RelayCommand(ShowStoreLocator);
@@ -1284,7 +1284,7 @@ namespace OnlineOrdering.ViewModels
         }
 
         /// <summary>
-        /// There are only two states: Ordering when not authenticated, Authenticated otherwise.
+        /// Logged in or not, the customer is at the Order step of the status bar.
         /// CurrentUser must be non-null.
         /// </summary>
         private void CalculateCurrentOrderStatus()
@@ -1292,13 +1292,13 @@ namespace OnlineOrdering.ViewModels
             //Are they logged in ?
             if (!CurrentUser.IsAuthenticated)
             {
-                CurrentStatus = OrderStatus.Ordering;
+                CurrentStatus = OrderStatus.Order;
                 return;
             }
 
             //Have they selected a store ?
             if (CurrentUser.IsAuthenticated)
-                CurrentStatus = OrderStatus.Authenticated;
+                CurrentStatus = OrderStatus.Order;
         }
 
         private void ClearOrder()
@@ -1435,7 +1435,7 @@ namespace OnlineOrdering.ViewModels
 
             //Check if the window was closed down so we need to return to the ordering screen
             if (!result.CheckoutCompleted)
-                AppMessages.ChangeOrderStatus.Send(OrderStatus.Authenticated);
+                AppMessages.ChangeOrderStatus.Send(OrderStatus.Order);
 
             if (result.CheckoutCompleted)
             {

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Online.SolleVia.Data.Web;
-using OnlineOrdering.AppMessages;
 using GalaSoft.MvvmLight.Messaging;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.ServiceModel.DomainServices.Client;

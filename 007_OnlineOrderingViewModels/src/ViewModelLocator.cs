@@ -1,15 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.Dynamic;
 using System.Windows;
-using Microsoft.Maps.MapControl;
-using Online.SolleVia.Data.Contracts.DomainServices;
 using Online.SolleVia.Data.Web;
-using Online.SolleVia.Data.Web.Exceptions;
-using Online.SolleVia.Language;
-using Online.SolleVia.Payment;
-using Online.Translate;
-using OnlineOrdering.Data;
-using OnlineOrdering.Messages;
 using OnlineOrdering.ViewModels;
 using Online.SolleVia.Data;
 
@@ -34,16 +26,22 @@ namespace OnlineOrdering.ViewModels
 
     private static IStoreLocatorService _storeLocatorService;
     private static IDialogService _dialogService;
+#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static RecentOrdersViewModel _recentOrdersWindow;
     private static CheckOutViewModel _checkOutWindow;
+#endif
     private static AccountViewModel _accountWindow;
     private static OrderingWindowViewModel _orderingWindow;
     private static AuthenticationViewModel _authenticationWindow;
+#if LATER_VIEWMODELS
     private static PackageViewModel _packageWindow;
     private static LocationViewModel _locationWindow;
+#endif
     private static RegistrationViewModel _registrationWindow;
+#if LATER_VIEWMODELS
     private static ForgotDetailsViewModel _forgotDetailsWindow;
     private static ReceiptViewModel _receiptWindow;
+#endif
     private static IDataSource _dataSource;
     private static IPaymentDialogService _paymentDialogService = null;
 
@@ -81,6 +79,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#if LATER_VIEWMODELS
     /// <summary>
     /// Created once on first read and then shared, so its state persists for the life of the
     /// application; the same holds for ordering, authentication, package and location.
@@ -103,17 +102,18 @@ namespace OnlineOrdering.ViewModels
     public static CheckOutViewModel CheckOutWindow {
       get {
         if (_checkOutWindow != null)
-          _checkOutWindow.Dispose();
+          _checkOutWindow.Cleanup();
 
         _checkOutWindow = new CheckOutViewModel();
         return _checkOutWindow;
       }
     }
+#endif
 
     public static AccountViewModel AccountWindow {
         get {
             if (_accountWindow != null)
-                _accountWindow.Dispose();
+                _accountWindow.Cleanup();
 
             _accountWindow = new AccountViewModel();
             return _accountWindow;
@@ -141,6 +141,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#if LATER_VIEWMODELS
     public static PackageViewModel PackageWindow
     {
       get
@@ -165,6 +166,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#endif
     /// <summary>
     /// Rebuilt on every read like checkout, account, forgot-details and receipt: the prior instance
     /// is disposed first so its state is never carried into the next registration.
@@ -174,19 +176,20 @@ namespace OnlineOrdering.ViewModels
       get
       {
           if (_registrationWindow != null)
-              _registrationWindow.Dispose();
+              _registrationWindow.Cleanup();
 
           _registrationWindow = new RegistrationViewModel();
           return _registrationWindow;
       }
     }
 
+#if LATER_VIEWMODELS
     public static ForgotDetailsViewModel ForgotDetailsWindow
     {
       get
       {
           if (_forgotDetailsWindow != null)
-              _forgotDetailsWindow.Dispose();
+              _forgotDetailsWindow.Cleanup();
 
           _forgotDetailsWindow = new ForgotDetailsViewModel();
           return _forgotDetailsWindow;
@@ -196,13 +199,14 @@ namespace OnlineOrdering.ViewModels
     public static ReceiptViewModel ReceiptWindow {
       get {
         if (_receiptWindow != null)
-          _receiptWindow.Dispose();
+          _receiptWindow.Cleanup();
 
         _receiptWindow = new ReceiptViewModel();
         return _receiptWindow;
       }
     }
 
+#endif
     /// <summary>
     /// Plain static holder with no default; it reads null until assigned.
     /// </summary>

@@ -143,10 +143,10 @@ namespace OnlineOrdering.Views
             if (ChildWindows.Count > 0)
             {
                 var c = ChildWindows[0];
-                // Leaving checkout puts the order back to Ordering, and this is sent before the
+                // Leaving checkout puts the order back to the Order step, and this is sent before the
                 // view is removed.
                 if (c is Views.CheckOutView)
-                    AppMessages.AppMessages.ChangeOrderStatus.Send(OrderStatus.Ordering);
+                    AppMessages.AppMessages.ChangeOrderStatus.Send(OrderStatus.Order);
                 ChildWindows.Remove(ChildWindows[0]);
                 c = null;
                 

@@ -5,6 +5,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Threading;
 using Online.SolleVia.Data.Web;
+using Online.SolleVia.Data.Web.Security;
 using Online.SolleVia.Data.Web.Server;
 using Xunit;
 
@@ -132,6 +133,19 @@ namespace OnlineOrdering.Tests
             Assert.True(Call<bool>(r => data.TotalOrder(1, order.nlOrderNumber, order.dTradingDate, r)));
             Assert.Equal(-1.10m, order.ncTotalAdjustValue);
             Assert.Equal(10.70m, order.ncGrossTotal);
+        }
+
+        [Fact]
+        public void AnAdministratorCreatesListsAndFindsUsers()
+        {
+            var membership = new MembershipContext();
+            Assert.False(Call<InvokeOperation>(r => membership.CreateUser(new MembershipServiceUser { UserName = "clerk@example.com" }, "clerkpass1", r, null)).HasError);
+            Assert.True(Call<InvokeOperation>(r => membership.CreateUser(new MembershipServiceUser { UserName = "clerk@example.com" }, "clerkpass1", r, null)).HasError);
+
+            var all = Call<LoadOperation<MembershipServiceUser>>(r => membership.Load(membership.GetUsersQuery(), LoadBehavior.RefreshCurrent, r, null)).Entities;
+            Assert.Contains("clerk@example.com", all.Select(u => u.UserName));
+            Assert.Single(Call<LoadOperation<MembershipServiceUser>>(r => membership.Load(membership.GetUsersByNameQuery("clerk@example.com"), LoadBehavior.RefreshCurrent, r, null)).Entities);
+            Assert.Equal("jane@example.com", Call<LoadOperation<MembershipServiceUser>>(r => membership.Load(membership.GetUsersByEmailQuery("JANE@example.com"), LoadBehavior.RefreshCurrent, r, null)).Entities.Single().UserName);
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace OnlineOrdering.Tests
             Messenger.Default.Unregister(this);
             if (WebContext.Current.User.IsAuthenticated)
             {
-                WebContext.Current.Authentication.Logout(false);
+                WebContext.Current.Authentication.Logout(null, null);
                 Until(() => !WebContext.Current.User.IsAuthenticated);
             }
             ConfigurationSettings.AppSettings["IsKiosk"] = "false";
@@ -206,7 +206,7 @@ namespace OnlineOrdering.Tests
 
             account.CurrentUser.City = "Chatham";
             account.OKCmd.Execute(new DataForm() { CurrentItem = account.CurrentUser });
-            WebContext.Current.Authentication.Logout(false);
+            WebContext.Current.Authentication.Logout(null, null);
             Until(() => !WebContext.Current.User.IsAuthenticated);
             LogIn(Jane, "password1");
             Until(() => WebContext.Current.User.IsAuthenticated);

@@ -14,7 +14,6 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
     public abstract class UserBase : Entity
     {
         private string name = string.Empty;
-        private IEnumerable<string> roles = new string[0];
 
         [DataMember]
         [Key]
@@ -29,21 +28,6 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
                     name = value;
                     RaiseDataMemberChanged("Name");
                     RaisePropertyChanged("IsAuthenticated");
-                }
-            }
-        }
-
-        [DataMember]
-        public IEnumerable<string> Roles
-        {
-            get { return roles; }
-            set
-            {
-                if (roles != value)
-                {
-                    RaiseDataMemberChanging("Roles");
-                    roles = value;
-                    RaiseDataMemberChanged("Roles");
                 }
             }
         }
@@ -191,11 +175,6 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
             if (error == null && LoggedOut != null)
                 LoggedOut(this, new AuthenticationEventArgs(User));
             return operation;
-        }
-
-        public LogoutOperation Logout(bool throwOnError)
-        {
-            return Logout(null, null);
         }
 
         public LoadUserOperation LoadUser(Action<LoadUserOperation> completeAction, object userState)

@@ -1,6 +1,6 @@
 // Stands in for Silverlight 5 System.Windows.Browser.HtmlPage: the hosting browser window that the
-// kiosk checkout navigates (HtmlPage.Window.Navigate). There is no browser here; the window keeps
-// the address it was sent to.
+// kiosk checkout navigates (HtmlPage.Window.Navigate). There is no browser here, so navigating
+// goes nowhere.
 namespace System.Windows.Browser
 {
     public static class HtmlPage
@@ -10,11 +10,8 @@ namespace System.Windows.Browser
 
     public class HtmlWindow
     {
-        public Uri CurrentUri { get; private set; }
-
         public void Navigate(Uri navigateToUri)
         {
-            CurrentUri = navigateToUri;
         }
     }
 }

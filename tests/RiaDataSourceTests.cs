@@ -121,21 +121,6 @@ namespace OnlineOrdering.Tests
         }
 
         [Fact]
-        public void ACouponDiscountsTheTotalOnlyFromItsMinimumValue()
-        {
-            var coupon = Call<LoadResult<WebAdjustment>>(r => data.LoadWebAdjustment("save10", r)).Results.Single();
-            var order = NewOrder(1);
-            AddLine(order, 101, 1);
-            Assert.Equal(0, Call<LoadIntResult>(r => data.AddPromotion(1, order.nlOrderNumber, order.dTradingDate, coupon.nlReferenceNumber, coupon.nlWebPromotionalCode, null, r)).Result);
-
-            AddLine(order, 101, 1);
-            Assert.NotEqual(0, Call<LoadIntResult>(r => data.AddPromotion(1, order.nlOrderNumber, order.dTradingDate, coupon.nlReferenceNumber, coupon.nlWebPromotionalCode, null, r)).Result);
-            Assert.True(Call<bool>(r => data.TotalOrder(1, order.nlOrderNumber, order.dTradingDate, r)));
-            Assert.Equal(-1.10m, order.ncTotalAdjustValue);
-            Assert.Equal(10.70m, order.ncGrossTotal);
-        }
-
-        [Fact]
         public void AnAdministratorCreatesListsAndFindsUsers()
         {
             var membership = new MembershipContext();

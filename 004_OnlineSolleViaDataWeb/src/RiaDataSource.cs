@@ -104,7 +104,7 @@ namespace Online.SolleVia.Data.Web
 
         public void LoadMenus(int outletCode, Action<LoadResult<WebSalesMenu>> results)
         {
-            // Menu type 0: the web menus.
+            // Menu type 0: every menu type.
             Load(context.GetWebSalesMenusQuery(outletCode, 0), results);
         }
 

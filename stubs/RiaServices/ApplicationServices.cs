@@ -88,8 +88,6 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
 
         /// <summary>False when the server knows no such user and password; that is not an error.</summary>
         public bool LoginSuccess { get; internal set; }
-
-        public UserBase User { get; internal set; }
     }
 
     public sealed class LogoutOperation : OperationBase
@@ -156,7 +154,7 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
             UserBase loaded = LoadUser("LoginQuery", new object[] { parameters.UserName, parameters.Password, parameters.IsPersistent, parameters.CustomData }, out error);
             operation.LoginSuccess = loaded != null && loaded.IsAuthenticated;
             if (operation.LoginSuccess)
-                operation.User = user = loaded;
+                user = loaded;
             operation.Complete(error);
             if (operation.LoginSuccess && LoggedIn != null)
                 LoggedIn(this, new AuthenticationEventArgs(loaded));

@@ -286,6 +286,7 @@ namespace System.ServiceModel.DomainServices.Client
             Exception error = null;
             try
             {
+                var sent = new List<KeyValuePair<Entity, Entity>>();
                 foreach (Entity entity in EntityContainer.Changes)
                 {
                     string typeName = entity.GetType().Name;
@@ -298,13 +299,17 @@ namespace System.ServiceModel.DomainServices.Client
                         DomainClient.CallWithEntity("Update" + typeName, copy, new object[0]);
                     foreach (KeyValuePair<string, object[]> action in entity.InvokedActions)
                         DomainClient.CallWithEntity(action.Key, copy, action.Value);
-                    if (entity.EntityState == EntityState.Deleted)
+                    sent.Add(new KeyValuePair<Entity, Entity>(entity, copy));
+                }
+                foreach (KeyValuePair<Entity, Entity> pair in sent)
+                {
+                    if (pair.Key.EntityState == EntityState.Deleted)
                     {
-                        entity.EntitySet.Detach(entity);
+                        pair.Key.EntitySet.Detach(pair.Key);
                         continue;
                     }
-                    Entity.CopyMembers(copy, entity);
-                    entity.AcceptChanges();
+                    Entity.CopyMembers(pair.Value, pair.Key);
+                    pair.Key.AcceptChanges();
                 }
             }
             catch (Exception e)

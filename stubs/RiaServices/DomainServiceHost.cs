@@ -25,14 +25,6 @@ namespace System.ServiceModel.DomainServices.Client
             }
         }
 
-        public static void Unregister(string serviceName)
-        {
-            lock (services)
-            {
-                services.Remove(serviceName);
-            }
-        }
-
         public static object Find(Uri serviceUri)
         {
             string path = serviceUri.IsAbsoluteUri ? serviceUri.AbsolutePath : serviceUri.OriginalString;

@@ -1,6 +1,6 @@
 // Stands in for the web server (IIS hosting the domain services) behind the RIA contexts: Start
 // seeds in-memory state from one data file and registers the domain services by service name
-// with DomainServiceHost, as a deployment starts its web server. Reset restarts it from the file.
+// with DomainServiceHost, as a deployment starts its web server.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -29,11 +29,6 @@ namespace Online.SolleVia.Data.Web.Server
             DomainServiceHost.Register("Online-SolleVia-Data-Web-UserRegistrationService.svc", new UserRegistrationService(Data));
             DomainServiceHost.Register("Online-SolleVia-Data-Web-UserMembership.svc", new UserMembershipService(Data));
             DomainServiceHost.Register("Online-SolleVia-Data-Web-Security-MembershipService.svc", new MembershipService(Data));
-        }
-
-        public static void Reset()
-        {
-            Start(Data == null ? null : Data.FileName);
         }
 
         /// <summary>A test's own call: PayPal reports the order paid in full, which closes it with its payment.</summary>
@@ -121,7 +116,6 @@ namespace Online.SolleVia.Data.Web.Server
     public class ServerData
     {
         private readonly Dictionary<Type, IList> tables = new Dictionary<Type, IList>();
-        public string FileName { get; private set; }
         public List<SentOrder> SentToTill { get; } = new List<SentOrder>();
         public List<SentMail> Mails { get; } = new List<SentMail>();
         public string CurrentUserName { get; set; }
@@ -141,7 +135,7 @@ namespace Online.SolleVia.Data.Web.Server
         /// </summary>
         public static ServerData Load(string fileName)
         {
-            var data = new ServerData { FileName = fileName };
+            var data = new ServerData();
             foreach (var element in XDocument.Load(fileName).Root.Elements())
             {
                 Type type = typeof(ServerData).Assembly.GetType(typeof(ServerData).Namespace + "." + element.Name.LocalName)

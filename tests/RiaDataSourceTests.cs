@@ -30,9 +30,9 @@ namespace OnlineOrdering.Tests
         private static T Call<T>(Action<Action<T>> call)
         {
             T result = default(T);
-            var done = new ManualResetEventSlim();
-            call(r => { result = r; done.Set(); });
-            Assert.True(done.Wait(TimeSpan.FromSeconds(10)), "no callback");
+            bool done = false;
+            call(r => { result = r; done = true; });
+            Pump.Until(() => done);
             return result;
         }
 
@@ -106,7 +106,9 @@ namespace OnlineOrdering.Tests
             var user = (User)auth.User;
             Assert.Equal(2, user.DefaultOutletStore);
             user.PhoneNumber = "555-0142";
-            Assert.False(auth.SaveUser(true).HasError);
+            var save = auth.SaveUser(true);
+            Pump.Until(() => save.IsComplete);
+            Assert.False(save.HasError);
 
             var membership = new UserMembership();
             Assert.False(Call<InvokeOperation<bool>>(r => membership.UserChangePassword(name, "wrong-password", "newsecret9", r, null)).Value);

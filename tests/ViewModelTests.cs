@@ -88,12 +88,7 @@ namespace OnlineOrdering.Tests
 
         private static void Until(Func<bool> condition)
         {
-            var end = DateTime.Now.AddSeconds(10);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Thread.Sleep(10);
-            }
+            Pump.Until(condition);
         }
 
         private static OrderingWindowViewModel Ordering(int store)
@@ -242,8 +237,9 @@ namespace OnlineOrdering.Tests
             vm.SelectedMenuCmd.Execute(vm.Menus.First(m => m.tMenuDescription == "Drinks"));
             Assert.Equal("Soft Drink", vm.SelectedSalesItem.tSalesDescription);
 
-            vm.SelectedMenuCmd.Execute(vm.Menus.First());
             Until(() => vm.SelectedMenuCmd.CanExecute(null));
+            vm.SelectedMenuCmd.Execute(vm.Menus.First());
+            Until(() => vm.SelectedSalesItemCmd.CanExecute(null));
             vm.SelectedSalesItemCmd.Execute(Item(vm, "Burgers", "Sides"));
             Assert.Equal("Sides", vm.SelectedMenu.tMenuDescription);
             Assert.Equal("Burgers", vm.MenuHistory.Single().tMenuDescription);
@@ -269,6 +265,16 @@ namespace OnlineOrdering.Tests
             Assert.Equal("Large Soft Drink", line.tCellDescription);
             Assert.Equal(2, (int)line.nsSalesQuantity.Value);
             Assert.Equal("Ice", line.ChildItems().Single().tCellDescription);
+        }
+
+        [Fact]
+        public void PickAProductGroupAndItsFirstItemOffersItsModifyingItems()
+        {
+            var vm = Ordering(1);
+            vm.SelectedSalesItemCmd.Execute(Item(vm, "Drinks", "Coffees"));
+            Until(() => vm.SelectedProductGroupItem != null && vm.SelectedModifyingItems != null && !ViewModelLocator.DataSource.IsBusy);
+            Assert.Equal("Latte", vm.SelectedProductGroupItem.tDescription);
+            Assert.Contains("Add Vanilla Syrup", vm.SelectedModifyingItems.Select(m => m.FullDescription));
         }
 
         [Fact]

@@ -150,14 +150,17 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         {
             var operation = new LoginOperation();
             operation.Start(userState, OperationBase.Wrap(completeAction));
-            Exception error;
-            UserBase loaded = LoadUser("LoginQuery", new object[] { parameters.UserName, parameters.Password, parameters.IsPersistent, parameters.CustomData }, out error);
-            operation.LoginSuccess = loaded != null && loaded.IsAuthenticated;
-            if (operation.LoginSuccess)
-                user = loaded;
-            operation.Complete(error);
-            if (operation.LoginSuccess && LoggedIn != null)
-                LoggedIn(this, new AuthenticationEventArgs(loaded));
+            OperationBase.Post(() =>
+            {
+                Exception error;
+                UserBase loaded = LoadUser("LoginQuery", new object[] { parameters.UserName, parameters.Password, parameters.IsPersistent, parameters.CustomData }, out error);
+                operation.LoginSuccess = loaded != null && loaded.IsAuthenticated;
+                if (operation.LoginSuccess)
+                    user = loaded;
+                operation.Complete(error);
+                if (operation.LoginSuccess && LoggedIn != null)
+                    LoggedIn(this, new AuthenticationEventArgs(loaded));
+            });
             return operation;
         }
 
@@ -165,13 +168,16 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         {
             var operation = new LogoutOperation();
             operation.Start(userState, OperationBase.Wrap(completeAction));
-            Exception error;
-            UserBase loaded = LoadUser("LogoutQuery", new object[0], out error);
-            if (error == null)
-                user = loaded;
-            operation.Complete(error);
-            if (error == null && LoggedOut != null)
-                LoggedOut(this, new AuthenticationEventArgs(User));
+            OperationBase.Post(() =>
+            {
+                Exception error;
+                UserBase loaded = LoadUser("LogoutQuery", new object[0], out error);
+                if (error == null)
+                    user = loaded;
+                operation.Complete(error);
+                if (error == null && LoggedOut != null)
+                    LoggedOut(this, new AuthenticationEventArgs(User));
+            });
             return operation;
         }
 
@@ -179,13 +185,16 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         {
             var operation = new LoadUserOperation();
             operation.Start(userState, OperationBase.Wrap(completeAction));
-            Exception error;
-            UserBase loaded = LoadUser("GetUserQuery", new object[0], out error);
-            if (error == null)
-                user = loaded;
-            operation.Complete(error);
-            if (loaded != null && loaded.IsAuthenticated && LoggedIn != null)
-                LoggedIn(this, new AuthenticationEventArgs(loaded));
+            OperationBase.Post(() =>
+            {
+                Exception error;
+                UserBase loaded = LoadUser("GetUserQuery", new object[0], out error);
+                if (error == null)
+                    user = loaded;
+                operation.Complete(error);
+                if (loaded != null && loaded.IsAuthenticated && LoggedIn != null)
+                    LoggedIn(this, new AuthenticationEventArgs(loaded));
+            });
             return operation;
         }
 
@@ -193,8 +202,7 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         public SaveUserOperation SaveUser(bool throwOnError)
         {
             var operation = new SaveUserOperation();
-            SubmitOperation submit = DomainContext.SubmitChanges();
-            operation.Complete(submit.Error);
+            DomainContext.SubmitChanges(submit => operation.Complete(submit.Error), null);
             return operation;
         }
     }

@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using System.Windows.Threading;
 
 namespace System.ServiceModel.DomainServices.Client
 {
@@ -208,11 +209,14 @@ namespace System.ServiceModel.DomainServices.Client
         public LoadOperation<TEntity> Load<TEntity>(EntityQuery<TEntity> query, LoadBehavior loadBehavior, Action<LoadOperation<TEntity>> callback, object userState) where TEntity : Entity
         {
             var operation = new LoadOperation<TEntity>(userState, OperationBase.Wrap(callback));
-            Exception error;
-            List<Entity> entities = Run(query, loadBehavior, out error);
-            if (error == null)
-                operation.Entities = entities.Cast<TEntity>().ToList();
-            operation.Complete(error);
+            OperationBase.Post(() =>
+            {
+                Exception error;
+                List<Entity> entities = Run(query, loadBehavior, out error);
+                if (error == null)
+                    operation.Entities = entities.Cast<TEntity>().ToList();
+                operation.Complete(error);
+            });
             return operation;
         }
 
@@ -260,17 +264,20 @@ namespace System.ServiceModel.DomainServices.Client
         private InvokeOperation Invoke(InvokeOperation operation, string operationName, IDictionary<string, object> parameters, object userState, Action<OperationBase> callback)
         {
             operation.Start(userState, callback);
-            Exception error = null;
-            try
+            OperationBase.Post(() =>
             {
-                object value = DomainClient.Call(operationName, parameters);
-                operation.RawValue = value is Entity ? Entity.CopyOf((Entity)value) : value;
-            }
-            catch (Exception e)
-            {
-                error = e as DomainOperationException ?? new DomainOperationException(e.Message, e);
-            }
-            operation.Complete(error);
+                Exception error = null;
+                try
+                {
+                    object value = DomainClient.Call(operationName, parameters);
+                    operation.RawValue = value is Entity ? Entity.CopyOf((Entity)value) : value;
+                }
+                catch (Exception e)
+                {
+                    error = e as DomainOperationException ?? new DomainOperationException(e.Message, e);
+                }
+                operation.Complete(error);
+            });
             return operation;
         }
 
@@ -283,40 +290,47 @@ namespace System.ServiceModel.DomainServices.Client
         {
             var operation = new SubmitOperation();
             operation.Start(userState, OperationBase.Wrap(callback));
-            Exception error = null;
-            try
+            // The change set is taken when the submit is asked for; the server sees it when the operation runs.
+            var sent = new List<KeyValuePair<Entity, Entity>>();
+            var calls = new List<KeyValuePair<string, object[]>>();
+            foreach (Entity entity in EntityContainer.Changes)
             {
-                var sent = new List<KeyValuePair<Entity, Entity>>();
-                foreach (Entity entity in EntityContainer.Changes)
+                string typeName = entity.GetType().Name;
+                Entity copy = Entity.CopyOf(entity);
+                if (entity.EntityState == EntityState.New)
+                    calls.Add(new KeyValuePair<string, object[]>("Insert" + typeName, new object[] { copy }));
+                else if (entity.EntityState == EntityState.Deleted)
+                    calls.Add(new KeyValuePair<string, object[]>("Delete" + typeName, new object[] { copy }));
+                else if (entity.Original != null)
+                    calls.Add(new KeyValuePair<string, object[]>("Update" + typeName, new object[] { copy }));
+                foreach (KeyValuePair<string, object[]> action in entity.InvokedActions)
+                    calls.Add(new KeyValuePair<string, object[]>(action.Key, new object[] { copy }.Concat(action.Value).ToArray()));
+                sent.Add(new KeyValuePair<Entity, Entity>(entity, copy));
+            }
+            OperationBase.Post(() =>
+            {
+                Exception error = null;
+                try
                 {
-                    string typeName = entity.GetType().Name;
-                    Entity copy = Entity.CopyOf(entity);
-                    if (entity.EntityState == EntityState.New)
-                        DomainClient.CallWithEntity("Insert" + typeName, copy, new object[0]);
-                    else if (entity.EntityState == EntityState.Deleted)
-                        DomainClient.CallWithEntity("Delete" + typeName, copy, new object[0]);
-                    else if (entity.Original != null)
-                        DomainClient.CallWithEntity("Update" + typeName, copy, new object[0]);
-                    foreach (KeyValuePair<string, object[]> action in entity.InvokedActions)
-                        DomainClient.CallWithEntity(action.Key, copy, action.Value);
-                    sent.Add(new KeyValuePair<Entity, Entity>(entity, copy));
-                }
-                foreach (KeyValuePair<Entity, Entity> pair in sent)
-                {
-                    if (pair.Key.EntityState == EntityState.Deleted)
+                    foreach (KeyValuePair<string, object[]> call in calls)
+                        DomainClient.CallWithEntity(call.Key, (Entity)call.Value[0], call.Value.Skip(1).ToArray());
+                    foreach (KeyValuePair<Entity, Entity> pair in sent)
                     {
-                        pair.Key.EntitySet.Detach(pair.Key);
-                        continue;
+                        if (pair.Key.EntityState == EntityState.Deleted)
+                        {
+                            pair.Key.EntitySet.Detach(pair.Key);
+                            continue;
+                        }
+                        Entity.CopyMembers(pair.Value, pair.Key);
+                        pair.Key.AcceptChanges();
                     }
-                    Entity.CopyMembers(pair.Value, pair.Key);
-                    pair.Key.AcceptChanges();
                 }
-            }
-            catch (Exception e)
-            {
-                error = e as DomainOperationException ?? new DomainOperationException(e.Message, e);
-            }
-            operation.Complete(error);
+                catch (Exception e)
+                {
+                    error = e as DomainOperationException ?? new DomainOperationException(e.Message, e);
+                }
+                operation.Complete(error);
+            });
             return operation;
         }
 
@@ -327,8 +341,9 @@ namespace System.ServiceModel.DomainServices.Client
     }
 
     /// <summary>
-    /// An operation that completes at once (the server is in-process): the callback runs, then the
-    /// Completed handlers, including those added after completion.
+    /// An operation that completes after the call that starts it has returned, on that caller's
+    /// dispatcher, in the order the operations were started: the callback runs, then the Completed
+    /// handlers, including those added after completion.
     /// </summary>
     public abstract class OperationBase
     {
@@ -373,6 +388,12 @@ namespace System.ServiceModel.DomainServices.Client
         internal static Action<OperationBase> Wrap<TOperation>(Action<TOperation> callback) where TOperation : OperationBase
         {
             return callback == null ? (Action<OperationBase>)null : operation => callback((TOperation)operation);
+        }
+
+        /// <summary>Runs the work later on the calling thread's dispatcher, after the work posted before it.</summary>
+        internal static void Post(Action work)
+        {
+            System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Normal, work);
         }
 
         internal void Start(object userState, Action<OperationBase> callback)

@@ -20,7 +20,7 @@ namespace OnlineOrdering.Tests
     /// server replacement. The dialog and store locator services are the views' part: the test answers them.
     /// </summary>
     [Collection("Server")]
-    public class ViewModelTests : IDisposable
+    public partial class ViewModelTests : IDisposable
     {
         private const string Jane = "jane@example.com";
         private static readonly Dialogs dialogs = new Dialogs();

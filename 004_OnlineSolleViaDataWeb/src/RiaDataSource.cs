@@ -286,7 +286,8 @@ namespace Online.SolleVia.Data.Web
 
         public void DeleteOpenOrder(OpenOrder order, bool saveAfterDelete, Action<bool> result)
         {
-            context.OpenOrders.Remove(order);
+            if (order != null)
+                context.OpenOrders.Remove(order);
             if (saveAfterDelete)
                 SubmitChanges(so => result(!so.HasError));
             else

@@ -1197,9 +1197,9 @@ namespace OnlineOrdering.ViewModels
                         {
                             if (r)
                             {
+                                if (lo.Results.FirstOrDefault() != null)
+                                    CurrentSelectedOutlet = lo.Results.FirstOrDefault().nlOutletCode;
                                 CurrentOrder = lo.Results.FirstOrDefault();
-                                if (CurrentOrder != null)
-                                    CurrentSelectedOutlet = CurrentOrder.nlOutletCode;
                                 CalculateCurrentOrderStatus();
                                 RaisePropertyChanged("CurrentOrder");
                             }

@@ -354,7 +354,7 @@ namespace Online.SolleVia.Data.Web.Server
         /// <summary>The user's latest open order from tradingDate on, at any store.</summary>
         public IEnumerable<OpenOrder> GetPreviousOrder(Guid userID, int outletCode, DateTime tradingDate)
         {
-            return WithLines(db.Rows<OpenOrder>().Where(o => o.nlOnlineID == userID && o.dTradingDate >= tradingDate.Date)
+            return WithLines(db.Rows<OpenOrder>().Where(o => o.nlOnlineID == userID && o.dTradingDate >= tradingDate.Date && (outletCode == 0 || o.nlOutletCode == outletCode))
                                                  .OrderByDescending(o => o.dCreatedSystemDate).Take(1).ToList());
         }
 

@@ -255,9 +255,7 @@ namespace OnlineOrdering.ViewModels
                 if (OnlineOrderingInformation.PassedInStoreNumber != 0)
                 {
                     CurrentSelectedOutlet = OnlineOrderingInformation.PassedInStoreNumber;
-#if LATER_VIEWMODELS
                     ViewModelLocator.LocationWindow.CurrentOutlet = OnlineOrderingInformation.PassedInStoreNumber;
-#endif
                 }
                 else
                     WindowLoadedCmd = new RelayCommand(ShowStoreLocator);

@@ -35,8 +35,8 @@ namespace OnlineOrdering.ViewModels
     private static AuthenticationViewModel _authenticationWindow;
 #if LATER_VIEWMODELS
     private static PackageViewModel _packageWindow;
-    private static LocationViewModel _locationWindow;
 #endif
+    private static LocationViewModel _locationWindow;
     private static RegistrationViewModel _registrationWindow;
 #if LATER_VIEWMODELS
     private static ForgotDetailsViewModel _forgotDetailsWindow;
@@ -154,6 +154,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#endif
     public static LocationViewModel LocationWindow
     {
       get
@@ -166,7 +167,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#endif
     /// <summary>
     /// Rebuilt on every read like checkout, account, forgot-details and receipt: the prior instance
     /// is disposed first so its state is never carried into the next registration.

@@ -54,10 +54,11 @@ namespace Online.SolleVia.Data.Web.Server
         public IEnumerable<GeoData> GetOsmDirections(double sourceLat, double sourceLng, double destLat, double destLng)
         {
             double miles = Miles(sourceLat, sourceLng, destLat, destLng);
+            string directions = string.Format(CultureInfo.InvariantCulture, "Straight line, {0:0.00} miles", miles);
             string points = string.Format(CultureInfo.InvariantCulture,
-                "{{\"type\":\"LineString\",\"crs\":{{\"type\":\"name\",\"properties\":{{\"name\":\"EPSG:4326\"}}}},\"coordinates\":[[{0},{1}],[{2},{3}]],\"properties\":{{\"distance\":\"{4:0.00}\",\"description\":\"\",\"traveltime\":\"\"}}}}",
-                sourceLng, sourceLat, destLng, destLat, miles);
-            yield return new GeoData { Directions = string.Format(CultureInfo.InvariantCulture, "Straight line, {0:0.00} miles", miles), Distance = miles, Points = points };
+                "{{\"type\":\"LineString\",\"crs\":{{\"type\":\"name\",\"properties\":{{\"name\":\"EPSG:4326\"}}}},\"coordinates\":[[{0},{1}],[{2},{3}]],\"properties\":{{\"distance\":\"{4:0.00}\",\"description\":\"{5}\",\"traveltime\":\"\"}}}}",
+                sourceLng, sourceLat, destLng, destLat, miles, directions);
+            yield return new GeoData { Directions = directions, Distance = miles, Points = points };
         }
 
         public IEnumerable<Outlet> GetOutlets(int outletCode)

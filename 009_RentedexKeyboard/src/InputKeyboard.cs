@@ -192,6 +192,9 @@ namespace Rentedex.Keyboard
                 {
                     this.KeyboardPopup.IsOpen = Application.Current.Host.Content.IsFullScreen;
                 }
+
+                // The new owner is told it has the keyboard once the popup and title are set.
+                handler.KeyboadAttached();
             }
         }
 

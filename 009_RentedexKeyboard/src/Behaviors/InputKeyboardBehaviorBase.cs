@@ -19,7 +19,7 @@ namespace Rentedex.Keyboard.Behaviors
         /// Used when no keyboard is found. {0} receives TargetKeyboardName, which is null or empty
         /// when the application-wide keyboard was the one looked up.
         /// </summary>
-        private const string KEYBOARD_RESOLVE = "Application-wide or Specified ('{0}') Input Keyboard could be resolved for use.";
+        private const string KEYBOARD_RESOLVE = "Application-wide or Specified ('{0}') Input Keyboard could not be resolved for use.";
         /// <summary>
         /// {0} receives the concrete behaviour's full type name, so the message names the subclass
         /// whose ResolveKeyboardHandler returned null.
@@ -135,6 +135,7 @@ namespace Rentedex.Keyboard.Behaviors
             if (KeyboardHandler != null && _keyboard != null)
             {
                 _keyboard.AttachTo(KeyboardHandler, KeyboardTitle, VisibleInNonFullScreenMode);
+                _isAttached = true;
             }
         }
 

@@ -40,8 +40,8 @@ namespace OnlineOrdering.ViewModels
     private static RegistrationViewModel _registrationWindow;
 #if LATER_VIEWMODELS
     private static ForgotDetailsViewModel _forgotDetailsWindow;
-    private static ReceiptViewModel _receiptWindow;
 #endif
+    private static ReceiptViewModel _receiptWindow;
     private static IDataSource _dataSource;
     private static IPaymentDialogService _paymentDialogService = null;
 
@@ -196,6 +196,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#endif
     public static ReceiptViewModel ReceiptWindow {
       get {
         if (_receiptWindow != null)
@@ -206,7 +207,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#endif
     /// <summary>
     /// Plain static holder with no default; it reads null until assigned.
     /// </summary>

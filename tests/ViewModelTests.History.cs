@@ -7,7 +7,7 @@ using Xunit;
 
 namespace OnlineOrdering.Tests
 {
-    /// <summary>Receipt (job 11).</summary>
+    /// <summary>Receipt, order history and favourites (jobs 11, 18).</summary>
     public partial class ViewModelTests
     {
         /// <summary>
@@ -56,6 +56,46 @@ namespace OnlineOrdering.Tests
             AppMessages.CloseReceiptMessage.Register(this, r => closed = true);
             receipt.CloseCmd.Execute(null);
             Assert.True(closed);
+        }
+
+        [Fact]
+        public void HistoryFavouritesReorderAndCancel()
+        {
+            int orderNumber;
+            var vm = PaidOrder(out orderNumber);
+            var history = new RecentOrdersViewModel() { PageSize = 2 };
+            new AuthenticationViewModel().ShowHistoryCmd.Execute(null);
+            Until(() => history.History != null && history.CurrentOrders != null && history.Favorites != null);
+            Assert.Equal(orderNumber, history.History.Single().nlOrderNumber);
+            Assert.Empty(history.Favorites);
+
+            var closed = history.History.Single();
+            for (int i = 0; i < 3; i++)
+                history.AddToFavoritesCmd.Execute(closed);
+            Until(() => history.FavoritesCount == 3);
+            var firstPage = history.Favorites.Select(f => f.nlFavoriteCode).ToList();
+            Assert.Equal(2, firstPage.Count);                         // a page of two rows
+            history.FavoritesPageCmd.Execute(1);
+            Until(() => history.FavoritesPage == 1);
+            var favorite = history.Favorites.Single();
+            Assert.DoesNotContain(favorite.nlFavoriteCode, firstPage);
+
+            history.ReOrderCmd.Execute(favorite);
+            Until(() => vm.CurrentOrder != null && !vm.IsReOrdering);
+            Assert.NotEqual(orderNumber, vm.CurrentOrder.nlOrderNumber);
+            Assert.Equal(favorite.OnlineFavoriteItems.Select(i => i.tSalesDescription + " x" + i.nsSalesQuantity),
+                         vm.CurrentOrder.OpenOrderItems.Select(l => l.tCellDescription + " x" + l.nsSalesQuantity));
+
+            history.DeleteFavoriteCmd.Execute(favorite);
+            Until(() => history.FavoritesCount == 2);
+            Assert.Equal(firstPage, history.Favorites.Select(f => f.nlFavoriteCode));
+
+            history.CancelOrderCmd.Execute(history.CurrentOrders.Single());
+            Until(() => history.CurrentOrdersCount == 0 && history.History.Single().nbStatusIndicator == 2);
+            Assert.Empty(dialogs.Shown);
+            history.CancelOrderCmd.Execute(history.History.Single());  // cancelled already
+            Until(() => dialogs.Shown.Count == 1);
+            history.Cleanup();
         }
     }
 }

@@ -26,8 +26,8 @@ namespace OnlineOrdering.ViewModels
 
     private static IStoreLocatorService _storeLocatorService;
     private static IDialogService _dialogService;
-#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static RecentOrdersViewModel _recentOrdersWindow;
+#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static CheckOutViewModel _checkOutWindow;
 #endif
     private static AccountViewModel _accountWindow;
@@ -79,7 +79,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#if LATER_VIEWMODELS
     /// <summary>
     /// Created once on first read and then shared, so its state persists for the life of the
     /// application; the same holds for ordering, authentication, package and location.
@@ -95,6 +94,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#if LATER_VIEWMODELS
     /// <summary>
     /// Every read disposes the previous checkout view model and returns a new one, so callers must
     /// not hold a reference across reads; two reads in one binding give two different instances.

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace OnlineOrdering.Tests
 {
-    /// <summary>Receipt, order history and favourites (jobs 11, 18).</summary>
+    /// <summary>Receipt, order history and favourites, forgot details (jobs 11, 18, 15).</summary>
     public partial class ViewModelTests
     {
         /// <summary>
@@ -96,6 +96,29 @@ namespace OnlineOrdering.Tests
             history.CancelOrderCmd.Execute(history.History.Single());  // cancelled already
             Until(() => dialogs.Shown.Count == 1);
             history.Cleanup();
+        }
+
+        [Fact]
+        public void ForgotDetailsMailsOnlyAKnownAddressWithEveryFieldFilled()
+        {
+            bool closed = false;
+            AppMessages.CloseForgotPasswordScreenMessage.Register(this, r => closed = r);
+            var forgot = new ForgotDetailsViewModel() { FirstName = "Jane", LastName = "Doe", EmailAddress = Jane };
+            forgot.SubmitCmd.Execute(null);                            // no birth date
+            Assert.Equal("The Birth Date field is required.", forgot.GetErrors("BirthDate").Cast<string>().Single());
+            Assert.Single(dialogs.Shown);
+
+            forgot.BirthDate = new DateTime(1980, 5, 1);
+            forgot.EmailAddress = "nobody@example.com";
+            forgot.SubmitCmd.Execute(null);
+            Until(() => dialogs.Shown.Count == 2);
+            Assert.False(forgot.HasErrors);
+            Assert.False(closed);
+
+            forgot.EmailAddress = Jane;
+            forgot.SubmitCmd.Execute(null);
+            Until(() => closed);
+            Assert.Equal(Jane, ServerHost.Mails.Single().To);
         }
     }
 }

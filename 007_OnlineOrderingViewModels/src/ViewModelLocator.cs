@@ -38,9 +38,7 @@ namespace OnlineOrdering.ViewModels
     private static LocationViewModel _locationWindow;
 #endif
     private static RegistrationViewModel _registrationWindow;
-#if LATER_VIEWMODELS
     private static ForgotDetailsViewModel _forgotDetailsWindow;
-#endif
     private static ReceiptViewModel _receiptWindow;
     private static IDataSource _dataSource;
     private static IPaymentDialogService _paymentDialogService = null;
@@ -183,7 +181,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#if LATER_VIEWMODELS
     public static ForgotDetailsViewModel ForgotDetailsWindow
     {
       get
@@ -196,7 +193,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#endif
     public static ReceiptViewModel ReceiptWindow {
       get {
         if (_receiptWindow != null)

@@ -26,8 +26,8 @@ namespace OnlineOrdering.ViewModels
 
     private static IStoreLocatorService _storeLocatorService;
     private static IDialogService _dialogService;
-#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static RecentOrdersViewModel _recentOrdersWindow;
+#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static CheckOutViewModel _checkOutWindow;
 #endif
     private static AccountViewModel _accountWindow;
@@ -38,10 +38,8 @@ namespace OnlineOrdering.ViewModels
 #endif
     private static LocationViewModel _locationWindow;
     private static RegistrationViewModel _registrationWindow;
-#if LATER_VIEWMODELS
     private static ForgotDetailsViewModel _forgotDetailsWindow;
     private static ReceiptViewModel _receiptWindow;
-#endif
     private static IDataSource _dataSource;
     private static IPaymentDialogService _paymentDialogService = null;
 
@@ -79,7 +77,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#if LATER_VIEWMODELS
     /// <summary>
     /// Created once on first read and then shared, so its state persists for the life of the
     /// application; the same holds for ordering, authentication, package and location.
@@ -95,6 +92,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#if LATER_VIEWMODELS
     /// <summary>
     /// Every read disposes the previous checkout view model and returns a new one, so callers must
     /// not hold a reference across reads; two reads in one binding give two different instances.
@@ -183,7 +181,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#if LATER_VIEWMODELS
     public static ForgotDetailsViewModel ForgotDetailsWindow
     {
       get
@@ -206,7 +203,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#endif
     /// <summary>
     /// Plain static holder with no default; it reads null until assigned.
     /// </summary>

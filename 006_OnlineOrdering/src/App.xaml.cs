@@ -182,7 +182,7 @@ namespace OnlineOrdering
             {
                 // This is a PayPal popup issue.
                 e.Handled = true;
-                ErrorWindow.CreateNew(new Exception("Error opening PayPal window, please disable any Popup blockers"), StackTracePolicy.None);
+                ErrorWindow.CreateNew(new Exception("Error opening PayPal window, please disable any Popup blockers"), StackTracePolicy.Never);
             }
             else
             {

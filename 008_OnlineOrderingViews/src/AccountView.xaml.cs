@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using OnlineOrdering.ViewModels;
 
 namespace OnlineOrdering.Views {
     /// <summary>
@@ -7,6 +8,7 @@ namespace OnlineOrdering.Views {
     public partial class AccountView : UserControl {
         public AccountView() {
             InitializeComponent();
+            this.DataContext = ViewModelLocator.AccountWindow;
 
             // Each request opens a new window, and its reference is cleared when the window
             // closes.

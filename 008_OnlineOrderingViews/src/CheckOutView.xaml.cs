@@ -15,13 +15,14 @@ namespace OnlineOrdering.Views
     public partial class CheckOutView : UserControl
     {
         /// <summary>
-        /// Taken from the DataContext set in XAML at construction; stays null if the XAML sets no
-        /// CheckOutViewModel, and every access below assumes it is set.
+        /// Taken from the DataContext set from ViewModelLocator.CheckOutWindow at construction; every
+        /// access below assumes it is set.
         /// </summary>
         CheckOutViewModel vm = null;
         public CheckOutView()
         {
             InitializeComponent();
+            this.DataContext = ViewModelLocator.CheckOutWindow;
             vm = this.DataContext as CheckOutViewModel;
         }
 

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using AppMessages;
+using CloseForgotPasswordScreenMessage = OnlineOrdering.AppMessages.CloseForgotPasswordScreenMessage;
 using OnlineOrdering.ViewModels;
 using GalaSoft.MvvmLight.Messaging;
 
@@ -14,6 +14,7 @@ namespace OnlineOrdering.Views
         public ForgotDetailsView()
         {
             InitializeComponent();
+            this.DataContext = ViewModelLocator.ForgotDetailsWindow;
             this.Loaded += new RoutedEventHandler(ForgotDetailsView_Loaded);
         }
 
@@ -33,8 +34,8 @@ namespace OnlineOrdering.Views
         }
 
         /// <summary>
-        /// The view model comes from a XAML resource, so the cast can yield null if the DataContext
-        /// is replaced.
+        /// The view model comes from ViewModelLocator.ForgotDetailsWindow, so the cast can yield null
+        /// if the DataContext is replaced.
         /// </summary>
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {

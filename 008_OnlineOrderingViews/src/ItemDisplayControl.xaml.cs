@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Online.SolleVia.Data.Web;
 using System.ComponentModel;
-using Online.SolleVia.Language;
 using OnlineOrdering.ViewModels;
 
 namespace OnlineOrdering.Views

@@ -7,7 +7,6 @@ using OnlineOrdering.ViewModels;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.Windows.Media;
-using OnlineOrdering.AppMessages;
 using OnlineOrdering.ViewModels;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Media.Imaging;
@@ -47,12 +46,12 @@ namespace OnlineOrdering.Views
            
 
             #region Child Window Messages
-             AppMessages.AppMessages.HighlightStoreLocator.Register(this, (r) => HightLightStore());
+             AppMessages.HighlightStoreLocator.Register(this, (r) => HightLightStore());
              // True collapses the login/register control and false shows it again.
-             AppMessages.AppMessages.HideLoginRegisterMessage.Register(this, (r) => { loginControl.Visibility = r ? Visibility.Collapsed : Visibility.Visible; });
-             AppMessages.AppMessages.CloseAllWindows.Register(this, (r) => { ClearChildWindows(); });
+             AppMessages.HideLoginRegisterMessage.Register(this, (r) => { loginControl.Visibility = r ? Visibility.Collapsed : Visibility.Visible; });
+             AppMessages.CloseAllWindows.Register(this, (r) => { ClearChildWindows(); });
              // False only closes the open panel without opening registration.
-             AppMessages.AppMessages.ShowRegistrationScreen.Register(this, (r) =>
+             AppMessages.ShowRegistrationScreen.Register(this, (r) =>
              {
                  ClearChildWindows();
                  if (r)
@@ -69,9 +68,9 @@ namespace OnlineOrdering.Views
              });
 
          // With ShowScreen false, this only closes the open panel.
-         AppMessages.AppMessages.AccountMessage.Register(this, (r) => { ClearChildWindows(); if (r.ShowScreen) { AccountView accountView = new AccountView(); ChildWindows.Add(accountView); } this.UpdateLayout(); });
-         AppMessages.AppMessages.CloseReceiptMessage.Register(this, (r) => { ClearChildWindows(); });
-         AppMessages.AppMessages.ShowCheckOutMessage.Register(this, (r) =>
+         AppMessages.AccountMessage.Register(this, (r) => { ClearChildWindows(); if (r.ShowScreen) { AccountView accountView = new AccountView(); ChildWindows.Add(accountView); } this.UpdateLayout(); });
+         AppMessages.CloseReceiptMessage.Register(this, (r) => { ClearChildWindows(); });
+         AppMessages.ShowCheckOutMessage.Register(this, (r) =>
          {
              ClearChildWindows();
              CheckOutView chkOutView = new CheckOutView();
@@ -82,12 +81,12 @@ namespace OnlineOrdering.Views
          });
 
          // Package windows hide login/register while open, so every way out of one shows it again.
-         AppMessages.AppMessages.PackageWindowClosed.Register(this, (r) => { AppMessages.AppMessages.HideLoginRegisterMessage.Send(false); this.ClearChildWindows(); });
-         AppMessages.AppMessages.PackageCompleted.Register(this, (r) => { AppMessages.AppMessages.HideLoginRegisterMessage.Send(false); this.ClearChildWindows(); });
-         AppMessages.AppMessages.PackageCancelled.Register(this, (r) => { AppMessages.AppMessages.HideLoginRegisterMessage.Send(false); this.ClearChildWindows(); });
+         AppMessages.PackageWindowClosed.Register(this, (r) => { AppMessages.HideLoginRegisterMessage.Send(false); this.ClearChildWindows(); });
+         AppMessages.PackageCompleted.Register(this, (r) => { AppMessages.HideLoginRegisterMessage.Send(false); this.ClearChildWindows(); });
+         AppMessages.PackageCancelled.Register(this, (r) => { AppMessages.HideLoginRegisterMessage.Send(false); this.ClearChildWindows(); });
 
          // Unlike the other panels, the receipt is added without clearing what is open.
-         AppMessages.AppMessages.ShowReceipt.Register(this, (r) =>
+         AppMessages.ShowReceipt.Register(this, (r) =>
          {
              ReceiptView recView = new ReceiptView();
              var model = (ReceiptViewModel)recView.DataContext;
@@ -96,28 +95,28 @@ namespace OnlineOrdering.Views
              this.UpdateLayout();
          });
 
-         AppMessages.AppMessages.CloseCheckOutScreen.Register(this, (r) => { ClearChildWindows(); });
+         AppMessages.CloseCheckOutScreen.Register(this, (r) => { ClearChildWindows(); });
          // Deleting a package item or auto-adding one reopens a fresh package window, hiding
          // login/register first.
-         AppMessages.AppMessages.PackageItemDeleted.Register(this, (r) => {
-             AppMessages.AppMessages.HideLoginRegisterMessage.Send(true);
+         AppMessages.PackageItemDeleted.Register(this, (r) => {
+             AppMessages.HideLoginRegisterMessage.Send(true);
              this.ClearChildWindows(); 
              PackageWindow pw = new PackageWindow(); 
              ChildWindows.Add(pw);
              this.UpdateLayout();
          });
 
-         AppMessages.AppMessages.PackageAutoItemAddedMessage.Register(this, (r) => {
-             AppMessages.AppMessages.HideLoginRegisterMessage.Send(true);
+         AppMessages.PackageAutoItemAddedMessage.Register(this, (r) => {
+             AppMessages.HideLoginRegisterMessage.Send(true);
              this.ClearChildWindows(); 
              PackageWindow pw = new PackageWindow(); 
              ChildWindows.Add(pw);
              this.UpdateLayout();
          });
 
-         AppMessages.AppMessages.ShowPackageWindow.Register(this, (r) =>
+         AppMessages.ShowPackageWindow.Register(this, (r) =>
          {
-             AppMessages.AppMessages.HideLoginRegisterMessage.Send(true);
+             AppMessages.HideLoginRegisterMessage.Send(true);
              ClearChildWindows();
              PackageWindow pw = new PackageWindow();
              ChildWindows.Add(pw);
@@ -146,7 +145,7 @@ namespace OnlineOrdering.Views
                 // Leaving checkout puts the order back to the Order step, and this is sent before the
                 // view is removed.
                 if (c is Views.CheckOutView)
-                    AppMessages.AppMessages.ChangeOrderStatus.Send(OrderStatus.Order);
+                    AppMessages.ChangeOrderStatus.Send(OrderStatus.Order);
                 ChildWindows.Remove(ChildWindows[0]);
                 c = null;
                 

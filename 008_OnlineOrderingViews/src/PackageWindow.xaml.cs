@@ -13,14 +13,15 @@ namespace OnlineOrdering.Views
     public partial class PackageWindow : UserControl
     {
         /// <summary>
-        /// Cached from the XAML resource at construction; the handlers below use
-        /// ViewModelLocator.PackageWindow instead.
+        /// The shared ViewModelLocator.PackageWindow, which the handlers below also use; reading it
+        /// here creates it before OrderPackage is sent.
         /// </summary>
         PackageViewModel viewModel = null;
         public PackageWindow()
         {
             InitializeComponent();
 
+            this.DataContext = ViewModelLocator.PackageWindow;
             viewModel = (PackageViewModel)this.DataContext;
 
         }

@@ -1,9 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using OnlineOrdering.AppMessages;
 using OnlineOrdering.ViewModels;
-using Online.SolleVia.Language;
 
 namespace OnlineOrdering.Views
 {

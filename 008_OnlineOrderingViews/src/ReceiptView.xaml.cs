@@ -13,6 +13,7 @@ namespace OnlineOrdering.Views
         public ReceiptView()
         {
             InitializeComponent();
+            this.DataContext = ViewModelLocator.ReceiptWindow;
             imgLogo.Source = new BitmapImage(new Uri("/images/logo.png", UriKind.Relative));
             // Builds the receipt page path and query, e.g.
             // PaymentComplete.aspx?OrderNumber=12&StoreNumber=3&TradingDate=2020-01-31T00:00:00&Total=9.5.

@@ -1,9 +1,7 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using ActionMessages;
 using Online.SolleVia.Data.Web;
-using OnlineOrdering.AppMessages;
 using OnlineOrdering.ViewModels;
 
 namespace OnlineOrdering.Views

@@ -8,7 +8,6 @@ using System.Windows.Media.Imaging;
 using GalaSoft.MvvmLight.Messaging;
 using System.Threading;
 using Online.SolleVia.Data.Web;
-using OnlineOrdering.AppMessages;
 
 namespace OnlineOrdering.Views
 {

@@ -324,7 +324,7 @@ namespace Online.SolleVia.Data.Web.Server
             DateTime at = order.dPickupDateTime ?? DateTime.UtcNow.AddHours(order.nlUtcOffset);
             foreach (var line in Lines(order))
                 line.IsAvailable = IsAvailableAt(line, at);
-            return Include(WithLines(new List<OpenOrder> { order }).ToList(),
+            return Include(new List<OpenOrder> { order }, o => Lines(o), o => Lines(o).Select(Image), o => Adjustments(o),
                 o => db.Rows<OnlineSalesItemTime>().Where(t => t.nlOutletCode == outletCode && Lines(o).Any(l => l.nlSalesItem == t.nlSalesItem)));
         }
 

@@ -34,10 +34,13 @@ namespace OnlineOrdering.ViewModels
         }
 
         /// <summary>
-        /// Only hours above 12 are shifted. For example, 13 gives 1, and 12 stays 12.
+        /// Hours above 12 are shifted and midnight's hour 0 is 12. For example, 13 gives 1, and 12
+        /// stays 12.
         /// </summary>
         public static int HourIn12Format(this DateTime dateTime)
         {
+            if (dateTime.Hour == 0)
+                return 12;
             if (dateTime.Hour > 12)
                 return dateTime.Hour - 12;
             else

@@ -28,8 +28,8 @@ namespace OnlineOrdering.ViewModels
     private static IDialogService _dialogService;
 #if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static RecentOrdersViewModel _recentOrdersWindow;
-    private static CheckOutViewModel _checkOutWindow;
 #endif
+    private static CheckOutViewModel _checkOutWindow;
     private static AccountViewModel _accountWindow;
     private static OrderingWindowViewModel _orderingWindow;
     private static AuthenticationViewModel _authenticationWindow;
@@ -94,6 +94,7 @@ namespace OnlineOrdering.ViewModels
         return _recentOrdersWindow;
       }
     }
+#endif
 
     /// <summary>
     /// Every read disposes the previous checkout view model and returns a new one, so callers must
@@ -108,7 +109,6 @@ namespace OnlineOrdering.ViewModels
         return _checkOutWindow;
       }
     }
-#endif
 
     public static AccountViewModel AccountWindow {
         get {

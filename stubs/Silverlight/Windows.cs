@@ -1,6 +1,6 @@
 // Stands in for the Silverlight 5 non-visual runtime types that 007 names: System.Windows
 // FrameworkElement and the VisualStateManager parts ExtensionMethods.FindStoryboard reads,
-// Media.Animation.Storyboard, and ComponentModel.DesignerProperties.
+// Visibility, Media.Animation.Storyboard, and ComponentModel.DesignerProperties.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -33,6 +33,12 @@ namespace System.Windows
         public string Name { get; set; }
 
         public Media.Animation.Storyboard Storyboard { get; set; }
+    }
+
+    public enum Visibility
+    {
+        Visible,
+        Collapsed
     }
 }
 

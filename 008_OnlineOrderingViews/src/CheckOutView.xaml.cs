@@ -120,9 +120,9 @@ namespace OnlineOrdering.Views
                         return;
                     }
 
-                    // The stored times are derived from the schedule and the magnitude of the UTC
-                    // offset, ignoring its sign.
-                    DateTime pickupTime =  vm.GetLocalDateTime(vm.ScheduleDateTime, Math.Abs(vm.CurrentUTCOffSet));
+                    // The stored times are the schedule in the store's time: UTC plus the order's
+                    // offset.
+                    DateTime pickupTime =  vm.GetLocalDateTime(vm.ScheduleDateTime, vm.CurrentUTCOffSet);
                     vm.CurrentOrder.dPickupDateTime = pickupTime;
                     // The kitchen start is pickup minus prep time, e.g. pickup 12:30 with 20
                     // minutes prep gives 12:10.
@@ -130,9 +130,9 @@ namespace OnlineOrdering.Views
 
                     // A start time already past is moved to now and pickup pushed out by the prep
                     // time, e.g. now 12:15 gives pickup 12:35.
-                    if (vm.CurrentOrder.dDelayedOrderTime < DateTime.UtcNow)
+                    if (vm.CurrentOrder.dDelayedOrderTime < vm.GetLocalDateTime(DateTime.UtcNow, vm.CurrentUTCOffSet))
                     {
-                        vm.CurrentOrder.dDelayedOrderTime = DateTime.UtcNow;
+                        vm.CurrentOrder.dDelayedOrderTime = vm.GetLocalDateTime(DateTime.UtcNow, vm.CurrentUTCOffSet);
                         pickupTime = ((DateTime)vm.CurrentOrder.dDelayedOrderTime).AddMinutes(vm.PrepTimeMinutes);
                         vm.CurrentOrder.dPickupDateTime = pickupTime;
                     }

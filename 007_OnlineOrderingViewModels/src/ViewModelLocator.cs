@@ -27,13 +27,11 @@ namespace OnlineOrdering.ViewModels
     private static IStoreLocatorService _storeLocatorService;
     private static IDialogService _dialogService;
     private static RecentOrdersViewModel _recentOrdersWindow;
-#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static CheckOutViewModel _checkOutWindow;
-#endif
     private static AccountViewModel _accountWindow;
     private static OrderingWindowViewModel _orderingWindow;
     private static AuthenticationViewModel _authenticationWindow;
-#if LATER_VIEWMODELS
+#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static PackageViewModel _packageWindow;
 #endif
     private static LocationViewModel _locationWindow;
@@ -92,7 +90,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#if LATER_VIEWMODELS
     /// <summary>
     /// Every read disposes the previous checkout view model and returns a new one, so callers must
     /// not hold a reference across reads; two reads in one binding give two different instances.
@@ -106,7 +103,6 @@ namespace OnlineOrdering.ViewModels
         return _checkOutWindow;
       }
     }
-#endif
 
     public static AccountViewModel AccountWindow {
         get {

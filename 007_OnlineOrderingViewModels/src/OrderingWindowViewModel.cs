@@ -1143,6 +1143,8 @@ namespace OnlineOrdering.ViewModels
 
         private void PackageWindowClosed(PackageWindowClosedMessage message)
         {
+            // The order was kept busy while the package window was open.
+            IsBusy = false;
             // On OK, only that package's item is reloaded, and the view scrolls to its newest
             // child line.
             if (message.DialogResult)

@@ -33,8 +33,8 @@ namespace OnlineOrdering.ViewModels
     private static AccountViewModel _accountWindow;
     private static OrderingWindowViewModel _orderingWindow;
     private static AuthenticationViewModel _authenticationWindow;
-#if LATER_VIEWMODELS
     private static PackageViewModel _packageWindow;
+#if LATER_VIEWMODELS
     private static LocationViewModel _locationWindow;
 #endif
     private static RegistrationViewModel _registrationWindow;
@@ -141,7 +141,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#if LATER_VIEWMODELS
     public static PackageViewModel PackageWindow
     {
       get
@@ -154,6 +153,7 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
+#if LATER_VIEWMODELS
     public static LocationViewModel LocationWindow
     {
       get

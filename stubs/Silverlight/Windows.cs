@@ -1,6 +1,7 @@
 // Stands in for the Silverlight 5 non-visual runtime types that 007 names: System.Windows
 // FrameworkElement and the VisualStateManager parts ExtensionMethods.FindStoryboard reads,
-// Media.Animation.Storyboard, and ComponentModel.DesignerProperties.
+// Visibility and GridLength (the package window's panels and column), Media.Animation.Storyboard,
+// and ComponentModel.DesignerProperties.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -33,6 +34,31 @@ namespace System.Windows
         public string Name { get; set; }
 
         public Media.Animation.Storyboard Storyboard { get; set; }
+    }
+
+    public enum Visibility
+    {
+        Visible = 0,
+        Collapsed = 1
+    }
+
+    public enum GridUnitType
+    {
+        Auto = 0,
+        Pixel = 1,
+        Star = 2
+    }
+
+    public struct GridLength
+    {
+        private readonly double value;
+        private readonly GridUnitType type;
+
+        public GridLength(double value, GridUnitType type)
+        {
+            this.value = value;
+            this.type = type;
+        }
     }
 }
 

@@ -75,5 +75,29 @@ namespace OnlineOrdering.Tests
             Assert.Equal(new[] { "Cheeseburger 0.00", "Cookie 0.00", "Hamburger 0.00", "Large Soft Drink 2.00", "Onion Rings 0.00", "Small Soft Drink 1.50" },
                 header.ChildItems().Select(l => l.tCellDescription + " " + l.ncStandardPrice.ToString("0.00")).OrderBy(d => d));
         }
+
+        [Fact]
+        public void TheMealComboNeedsNoPickAndADealCanBeCancelled()
+        {
+            var package = PackageWindow();
+            int windows = 0;
+            AppMessages.ShowPackageWindow.Register(this, m => windows++);
+            AppMessages.PackageAutoItemAddedMessage.Register(this, m => windows++);
+            var vm = Ordering(1);
+            var hamburger = Item(vm, "Burgers", "Hamburger");
+            vm.SelectedSalesItemCmd.Execute(hamburger);
+            Until(() => vm.AddComboItemCmd.CanExecute(null));
+            vm.AddComboItemCmd.Execute(hamburger.WebSalesMenuItemCombos.Single());
+            Until(() => vm.CurrentOrder != null && vm.CurrentOrder.OpenOrderItems.Count == 4 && !vm.IsBusy);
+            Assert.Equal(0, windows);
+            Assert.Equal(7.50m, vm.CurrentOrder.OpenOrderItems.Sum(l => l.ncStandardPrice));
+
+            AddPackage(vm, package, "Family Deal");
+            Assert.Equal(1, windows);
+            package.BackCmd.Execute(null);                                         // back before the first group
+            Until(() => !vm.IsBusy && !ViewModelLocator.DataSource.IsBusy);
+            Assert.Equal(4, vm.CurrentOrder.OpenOrderItems.Count);
+            Assert.DoesNotContain(ServerHost.Data.Rows<OpenOrderItem>(), l => l.tCellDescription == "Family Deal" || l.tCellDescription == "Cookie");
+        }
     }
 }

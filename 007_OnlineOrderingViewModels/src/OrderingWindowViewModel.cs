@@ -1172,6 +1172,7 @@ namespace OnlineOrdering.ViewModels
                     {
                         message.PackageItem.ChildItems().ForEach(r => DataService.RemoveOpenOrderItem(r));
                         DataService.RemoveOpenOrderItem(message.PackageItem);
+                        DataService.SubmitChanges(lo => RaisePropertyChanged("CurrentOrder"));
                     }
                     RaisePropertyChanged("CurrentOrder");
                     if (ScrollToBottom != null) ScrollToBottom(CurrentOrder.OpenOrderItems.OrderByDescending(q => q.SortCode).FirstOrDefault(), null);

@@ -1141,6 +1141,8 @@ namespace OnlineOrdering.ViewModels
 
         private void PackageWindowClosed(PackageWindowClosedMessage message)
         {
+            // The order was kept busy while the package window was open.
+            IsBusy = false;
             // On OK, only that package's item is reloaded, and the view scrolls to its newest
             // child line.
             if (message.DialogResult)
@@ -1168,6 +1170,7 @@ namespace OnlineOrdering.ViewModels
                     {
                         message.PackageItem.ChildItems().ForEach(r => DataService.RemoveOpenOrderItem(r));
                         DataService.RemoveOpenOrderItem(message.PackageItem);
+                        DataService.SubmitChanges(lo => RaisePropertyChanged("CurrentOrder"));
                     }
                     RaisePropertyChanged("CurrentOrder");
                     if (ScrollToBottom != null) ScrollToBottom(CurrentOrder.OpenOrderItems.OrderByDescending(q => q.SortCode).FirstOrDefault(), null);

@@ -31,9 +31,7 @@ namespace OnlineOrdering.ViewModels
     private static AccountViewModel _accountWindow;
     private static OrderingWindowViewModel _orderingWindow;
     private static AuthenticationViewModel _authenticationWindow;
-#if LATER_VIEWMODELS // the view models in these blocks are a later issue; drop the #if pairs with them
     private static PackageViewModel _packageWindow;
-#endif
     private static LocationViewModel _locationWindow;
     private static RegistrationViewModel _registrationWindow;
     private static ForgotDetailsViewModel _forgotDetailsWindow;
@@ -135,7 +133,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#if LATER_VIEWMODELS
     public static PackageViewModel PackageWindow
     {
       get
@@ -148,7 +145,6 @@ namespace OnlineOrdering.ViewModels
       }
     }
 
-#endif
     public static LocationViewModel LocationWindow
     {
       get

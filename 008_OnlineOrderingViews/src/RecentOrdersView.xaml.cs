@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using OnlineOrdering.ViewModels;
 
 namespace OnlineOrdering.Views
 {
@@ -8,6 +9,7 @@ namespace OnlineOrdering.Views
         {
             // Loads the XAML markup; named elements stay null until this returns.
             InitializeComponent();
+            this.DataContext = ViewModelLocator.RecentOrdersWindow;
         }
     }
 }

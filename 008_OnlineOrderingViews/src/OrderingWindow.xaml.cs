@@ -69,6 +69,7 @@ namespace OnlineOrdering.Views
 
          // With ShowScreen false, this only closes the open panel.
          AppMessages.AccountMessage.Register(this, (r) => { ClearChildWindows(); if (r.ShowScreen) { AccountView accountView = new AccountView(); ChildWindows.Add(accountView); } this.UpdateLayout(); });
+         AppMessages.ShowHistoryMessage.Register(this, (r) => { ClearChildWindows(); if (r) { ChildWindows.Add(new RecentOrdersView()); } this.UpdateLayout(); });
          AppMessages.CloseReceiptMessage.Register(this, (r) => { ClearChildWindows(); });
          AppMessages.ShowCheckOutMessage.Register(this, (r) =>
          {

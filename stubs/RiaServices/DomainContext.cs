@@ -292,19 +292,19 @@ namespace System.ServiceModel.DomainServices.Client
             operation.Start(userState, OperationBase.Wrap(callback));
             // The change set is taken when the submit is asked for; the server sees it when the operation runs.
             var sent = new List<KeyValuePair<Entity, Entity>>();
-            var calls = new List<KeyValuePair<string, object[]>>();
+            var calls = new List<Action>();
             foreach (Entity entity in EntityContainer.Changes)
             {
                 string typeName = entity.GetType().Name;
                 Entity copy = Entity.CopyOf(entity);
                 if (entity.EntityState == EntityState.New)
-                    calls.Add(new KeyValuePair<string, object[]>("Insert" + typeName, new object[] { copy }));
+                    calls.Add(() => DomainClient.CallWithEntity("Insert" + typeName, copy, new object[0]));
                 else if (entity.EntityState == EntityState.Deleted)
-                    calls.Add(new KeyValuePair<string, object[]>("Delete" + typeName, new object[] { copy }));
+                    calls.Add(() => DomainClient.CallWithEntity("Delete" + typeName, copy, new object[0]));
                 else if (entity.Original != null)
-                    calls.Add(new KeyValuePair<string, object[]>("Update" + typeName, new object[] { copy }));
+                    calls.Add(() => DomainClient.CallWithEntity("Update" + typeName, copy, new object[0]));
                 foreach (KeyValuePair<string, object[]> action in entity.InvokedActions)
-                    calls.Add(new KeyValuePair<string, object[]>(action.Key, new object[] { copy }.Concat(action.Value).ToArray()));
+                    calls.Add(() => DomainClient.CallWithEntity(action.Key, copy, action.Value));
                 sent.Add(new KeyValuePair<Entity, Entity>(entity, copy));
             }
             OperationBase.Post(() =>
@@ -312,8 +312,8 @@ namespace System.ServiceModel.DomainServices.Client
                 Exception error = null;
                 try
                 {
-                    foreach (KeyValuePair<string, object[]> call in calls)
-                        DomainClient.CallWithEntity(call.Key, (Entity)call.Value[0], call.Value.Skip(1).ToArray());
+                    foreach (Action call in calls)
+                        call();
                     foreach (KeyValuePair<Entity, Entity> pair in sent)
                     {
                         if (pair.Key.EntityState == EntityState.Deleted)

@@ -64,6 +64,9 @@ namespace Online.Mapping
                 // The service reports problems in ResponseSummary instead of throwing a fault, so
                 // the handler checks the status code.
                 request.ExecutionOptions.SuppressFaults = true;
+                // Distances come back in the unit asked for here; the service's default is kilometres.
+                request.UserProfile = new UserProfile();
+                request.UserProfile.DistanceUnit = DistanceUnit.Mile;
 
                 request.Waypoints = new System.Collections.ObjectModel.ObservableCollection<Waypoint>();
                 foreach (var point in points)
@@ -105,6 +108,9 @@ namespace Online.Mapping
             
                 request.ExecutionOptions = new ExecutionOptions();
                 request.ExecutionOptions.SuppressFaults = true;
+                // Distances come back in the unit asked for here; the service's default is kilometres.
+                request.UserProfile = new UserProfile();
+                request.UserProfile.DistanceUnit = DistanceUnit.Mile;
          
                 var startWaypoint = new Waypoint();
                 startWaypoint.Description = "Start";
@@ -231,7 +237,7 @@ namespace Online.Mapping
                             foreach (var itenary in leg.Itinerary)
                             {
                                 // Example: a step of 1.234 reads "Turn left : 1.23 Miles"; the
-                                // unit label assumes the service returns miles.
+                                // request asks the service for miles.
                                 var text = Strip(itenary.Text) + " : " + itenary.Summary.Distance.ToString("0.00") + " Miles";
                                 directions.Add(text);
                             }

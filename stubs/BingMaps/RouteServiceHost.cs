@@ -2,8 +2,9 @@
 // the client runtime's hop to it: the endpoint address read from ServiceReferences.ClientConfig, the
 // request and response crossing as data contract XML. A deployment starts the service with Start();
 // it answers only at an address on this machine. A route is straight legs between the waypoints in
-// the order given, distances in miles along the great circle, and each leg's itinerary departs at
-// its start and arrives at its end.
+// the order given, distances along the great circle in the request's distance unit (kilometres
+// unless miles are asked for, as the service does), and each leg's itinerary departs at its start
+// and arrives at its end.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -55,7 +56,9 @@ namespace RouteServiceReplacement
             {
                 Waypoint from = request.Waypoints[i - 1], to = request.Waypoints[i];
                 var leg = new RouteLeg { Itinerary = new List<ItineraryItem>() };
-                leg.Itinerary.Add(Step("Depart", from, Miles(from.Location, to.Location)));
+                double distance = Miles(from.Location, to.Location);
+                bool miles = request.UserProfile != null && request.UserProfile.DistanceUnit == "Mile";
+                leg.Itinerary.Add(Step("Depart", from, miles ? distance : distance * 1.609344));
                 leg.Itinerary.Add(Step("Arrive at", to, 0));
                 result.Legs.Add(leg);
             }
@@ -101,8 +104,20 @@ namespace RouteServiceReplacement
 
     // The service's own contracts: only the members it reads or answers with.
 
+    [DataContract(Namespace = RouteServiceHost.Common)]
+    internal class RequestBase
+    {
+        [DataMember] public UserProfile UserProfile { get; set; }
+    }
+
+    [DataContract(Namespace = RouteServiceHost.Common)]
+    internal class UserProfile
+    {
+        [DataMember] public string DistanceUnit { get; set; }
+    }
+
     [DataContract(Namespace = RouteServiceHost.Route)]
-    internal class RouteRequest
+    internal class RouteRequest : RequestBase
     {
         [DataMember] public RouteOptions Options { get; set; }
         [DataMember] public List<Waypoint> Waypoints { get; set; }

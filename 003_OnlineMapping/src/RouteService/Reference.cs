@@ -161,6 +161,8 @@ namespace Online.Mapping.RouteService {
         
         private ExecutionOptions ExecutionOptionsField;
         
+        private UserProfile UserProfileField;
+        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Credentials Credentials {
             get {
@@ -183,6 +185,19 @@ namespace Online.Mapping.RouteService {
                 if ((object.ReferenceEquals(this.ExecutionOptionsField, value) != true)) {
                     this.ExecutionOptionsField = value;
                     this.RaisePropertyChanged("ExecutionOptions");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public UserProfile UserProfile {
+            get {
+                return this.UserProfileField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UserProfileField, value) != true)) {
+                    this.UserProfileField = value;
+                    this.RaisePropertyChanged("UserProfile");
                 }
             }
         }
@@ -255,6 +270,47 @@ namespace Online.Mapping.RouteService {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UserProfile", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public partial class UserProfile : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private DistanceUnit DistanceUnitField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DistanceUnit DistanceUnit {
+            get {
+                return this.DistanceUnitField;
+            }
+            set {
+                if ((this.DistanceUnitField.Equals(value) != true)) {
+                    this.DistanceUnitField = value;
+                    this.RaisePropertyChanged("DistanceUnit");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DistanceUnit", Namespace="http://dev.virtualearth.net/webservices/v1/common")]
+    public enum DistanceUnit : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Kilometer = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Mile = 1,
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -7,6 +7,7 @@ using System.Windows.Media.Animation;
 using System.Xml.Linq;
 using System.Linq;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 namespace Online.SolleVia.Data.Web
 {
@@ -40,9 +41,9 @@ namespace Online.SolleVia.Data.Web
             var client = new WebClient();
                 var xapUrl = client.BaseAddress;
             
-                // The whole address is lowercased before the match, so the file name is found in
-                // any casing. If the name is absent, the address is used unchanged.
-                xapUrl = xapUrl.ToLower().Replace("onlineordering.xap","App.xml");
+                // The file name is found in any casing; the rest of the address keeps its case. If
+                // the name is absent, the address is used unchanged.
+                xapUrl = Regex.Replace(xapUrl, "onlineordering\\.xap", "App.xml", RegexOptions.IgnoreCase);
                 
                 client.DownloadStringCompleted +=new DownloadStringCompletedEventHandler(client_DownloadStringCompleted);
                 client.DownloadStringAsync(new Uri(xapUrl, UriKind.Absolute)); //Async Call
@@ -58,8 +59,18 @@ namespace Online.SolleVia.Data.Web
                     return;
                 }
 
-                // Malformed XML throws here, before either result is raised.
-                var xDoc = XDocument.Parse(e.Result);
+                // Malformed XML gives subscribers false, as a download error does.
+                XDocument xDoc;
+                try
+                {
+                    xDoc = XDocument.Parse(e.Result);
+                }
+                catch (System.Xml.XmlException)
+                {
+                    if (ConfigurationLoadCompleted != null)
+                        ConfigurationLoadCompleted(false);
+                    return;
+                }
                 
                 // A missing "value" attribute throws. A missing "key" gives a null key, which Add
                 // rejects.

@@ -313,7 +313,7 @@ namespace Rentedex.Keyboard
             this.LayoutBorder.CaptureMouse();
             this.LayoutBorder.MouseMove += this.OnMouseMove;
             // Sets the starting point for the movement deltas computed in OnMouseMove.
-            this._lastPoint = e.GetPosition((UIElement)LayoutHelper.GetParentElement(this));
+            this._lastPoint = e.GetPosition(LayoutHelper.GetRootElement(this));
             // Marked handled so the press does not bubble to controls underneath.
             e.Handled = true;
             // The up handler is added with AddHandler, so it is taken off with the matching
@@ -336,10 +336,9 @@ namespace Rentedex.Keyboard
 
         private void OnMouseMove(object sender, MouseEventArgs e)
         {
-            // The new point is measured against the root element, while the drag start in
-            // OnMouseLeftButtonDown is measured against the parent element. Each delta is the
-            // pointer travel since the previous event. For example, moving from (100,50) to
-            // (112,47) shifts the keyboard by (+12,-3).
+            // The new point is measured against the root element, as is the drag start in
+            // OnMouseLeftButtonDown. Each delta is the pointer travel since the previous event.
+            // For example, moving from (100,50) to (112,47) shifts the keyboard by (+12,-3).
             Point currentPoint = e.GetPosition(LayoutHelper.GetRootElement(this));
             double deltaX = currentPoint.X - this._lastPoint.X;
             double deltaY = currentPoint.Y - this._lastPoint.Y;

@@ -28,7 +28,7 @@ namespace Rentedex.Keyboard
                 typeof(MediaElement).IsAssignableFrom(element.GetType()))
             {
                 // Image does not have a width
-                if (element.Parent.GetType() == typeof(Canvas))
+                if (element.Parent != null && element.Parent.GetType() == typeof(Canvas))
                 {
                     // On a Canvas an explicit Width or Height wins. NaN means the size is unset
                     // (Auto), so the actual size is kept.

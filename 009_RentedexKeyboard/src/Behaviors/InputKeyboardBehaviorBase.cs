@@ -192,6 +192,9 @@ namespace Rentedex.Keyboard.Behaviors
         {
             base.OnDetaching();
 
+            // A resolution still waiting for Loaded is dropped, so it cannot run for a detached behaviour.
+            AssociatedObject.Loaded -= new RoutedEventHandler(AssociatedObject_Loaded);
+
             // If we're still attached and we've already attached to a keyboard previously, detach from the keyboard.
             // This will trigger a KeyboardDetached event.
             if (_isAttached && KeyboardHandler != null)

@@ -66,8 +66,9 @@ namespace Rentedex.Keyboard.Handlers
         public void CharacterKeyed(char character)
         {
             // Setting the selection text replaces a selection, or inserts at the caret when the
-            // selection is empty.
+            // selection is empty. The inserted text is left selected, so the caret is moved past it.
             _richTextBox.Selection.Text = character.ToString();
+            _richTextBox.Selection.Select(_richTextBox.Selection.End, _richTextBox.Selection.End);
             // Gives focus back to the box after each key. When the behaviour is attached, its
             // GotFocus attaches the keyboard again if focus had moved away.
             _richTextBox.Focus();

@@ -109,6 +109,64 @@ namespace OnlineOrdering.Tests
             Assert.Contains(ServerHost.Data.Rows<ClosedOrder>(), c => c.nlOrderNumber == order.nlOrderNumber);
         }
 
+        [Fact]
+        public void AnOrderTheServerNoLongerHoldsIsNotPaidFor()
+        {
+            var checkout = CheckOut("Cheeseburger");
+            var order = checkout.CurrentOrder;
+            ServerHost.Data.Rows<OpenOrder>().RemoveAll(o => o.nlOrderNumber == order.nlOrderNumber);   // the store dropped it
+
+            checkout.PayWithPaypalCmd.Execute(null);
+            Until(() => !checkout.IsBusy && !ViewModelLocator.DataSource.IsBusy);
+            Assert.Equal("The order " + order.nlOrderNumber + " is no longer open.", dialogs.Shown.Last());
+            Assert.Null(payments.Response);
+            Assert.True(checkout.PayWithPaypalCmd.CanExecute(null));
+        }
+
+        [Fact]
+        public void ACheckoutReopenedWhileAPaymentPollIsOutStopsPolling()
+        {
+            var checkout = CheckOut("Cheeseburger");
+            checkout.PayWithPaypalCmd.Execute(null);
+            Until(() => payments.Response != null);
+
+            // The poll goes out 10 s later; just then the customer opens the checkout again.
+            var data = ViewModelLocator.DataSource;
+            CheckOutViewModel reopened = null;
+            EventHandler<IsBusyEventArgs> reopen = null;
+            reopen = (sender, e) =>
+            {
+                if (e.IsBusy && !checkout._pphelper.IsRunning)
+                {
+                    data.OnIsBusy -= reopen;
+                    reopened = ViewModelLocator.CheckOutWindow;
+                }
+            };
+            data.OnIsBusy += reopen;
+            var start = DateTime.Now;
+            Until(() => reopened != null || DateTime.Now > start.AddSeconds(9));
+            Until(() => reopened != null && !data.IsBusy);
+            Assert.False(checkout._pphelper.IsRunning);
+        }
+
+        [Fact]
+        public void APayPalPaymentThatNeverArrivesTimesOut()
+        {
+            var checkout = CheckOut("Cheeseburger");
+            checkout.PayWithPaypalCmd.Execute(null);
+            Until(() => payments.Response != null);
+
+            // PaypalPaymentHelper polls every 10 s and gives up after the 22nd poll.
+            for (int span = 0; span < 30 && checkout.PayPalErrorMessage == ""; span++)
+            {
+                var start = DateTime.Now;
+                Until(() => checkout.PayPalErrorMessage != "" || DateTime.Now > start.AddSeconds(9));
+            }
+            Assert.Equal("The payment has timed out", checkout.PayPalErrorMessage);
+            Assert.False(checkout._pphelper.IsRunning);
+            Assert.True(checkout.PayWithPaypalCmd.CanExecute(null));
+        }
+
         /// <summary>
         /// The payment status dialog: the test answers it when it likes.
         /// </summary>

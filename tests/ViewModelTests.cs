@@ -4,6 +4,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Threading;
 using System.Windows.Controls;
+using System.Windows.Threading;
 using GalaSoft.MvvmLight.Messaging;
 using GalaSoft.MvvmLight.Threading;
 using Online.SolleVia.Data.Web;
@@ -198,6 +199,10 @@ namespace OnlineOrdering.Tests
             var account = new AccountViewModel();
             Until(() => account.DefaultOutlet != null);
             Assert.Equal("10 Market Square", account.DefaultStoreAddress1);
+            string city = account.CurrentUser.City;
+            account.CurrentUser.City = "Nowhere";
+            account.CancelCmd.Execute(null);                                   // the edit is dropped
+            Assert.Equal(city, WebContext.Current.User.City);
 
             account.CurrentUser.City = "Chatham";
             account.OKCmd.Execute(new DataForm() { CurrentItem = account.CurrentUser });
@@ -227,6 +232,10 @@ namespace OnlineOrdering.Tests
             vm.StoreLocatorCmd.Execute(null);
             Until(() => vm.CurrentSelectedOutlet == 3 && vm.CurrentOrder == null);
             Assert.Single(dialogs.Shown);              // asked before discarding
+
+            Until(() => vm.Menus.Count == 4 && vm.SelectedMenuCmd.CanExecute(null));
+            vm.SelectedMenuCmd.Execute(vm.Menus.Last());                       // a menu with no items
+            Assert.Equal("Airport Specials", vm.SelectedMenu.tMenuDescription);
         }
 
         [Fact]
@@ -275,6 +284,23 @@ namespace OnlineOrdering.Tests
             Until(() => vm.SelectedProductGroupItem != null && vm.SelectedModifyingItems != null && !ViewModelLocator.DataSource.IsBusy);
             Assert.Equal("Latte", vm.SelectedProductGroupItem.tDescription);
             Assert.Contains("Add Vanilla Syrup", vm.SelectedModifyingItems.Select(m => m.FullDescription));
+
+            // The customer taps Mocha while the Latte is being added to the new order.
+            var data = ViewModelLocator.DataSource;
+            EventHandler<IsBusyEventArgs> tap = null;
+            tap = (sender, e) =>
+            {
+                if (e.IsBusy && vm.CurrentOrder != null)
+                {
+                    data.OnIsBusy -= tap;
+                    Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => vm.ProductGroupItemSelectedCmd.Execute(vm.SelectedProductGroupItems.Last())));
+                }
+            };
+            data.OnIsBusy += tap;
+            vm.AddItemCmd.Execute(null);
+            Until(() => vm.CurrentOrder != null && vm.CurrentOrder.OpenOrderItems.Count == 1 && !vm.IsBusy && !data.IsBusy);
+            Assert.Equal("Regular Latte", vm.CurrentOrder.OpenOrderItems.Single().tCellDescription);
+            Assert.Equal("Mocha", vm.SelectedProductGroupItem.tDescription);
         }
 
         [Fact]

@@ -35,7 +35,11 @@ namespace OnlineOrdering.ViewModels
                 ChangePasswordCmd = new GalaSoft.MvvmLight.Command.RelayCommand(ChangePassword);
                 ChangeCastleCmd = new GalaSoft.MvvmLight.Command.RelayCommand(ChangeCastle);
                 OKCmd = new GalaSoft.MvvmLight.Command.RelayCommand<DataForm>(SaveChanges);
-                CancelCmd = new GalaSoft.MvvmLight.Command.RelayCommand(() => AccountMessage.Send(false));
+                CancelCmd = new GalaSoft.MvvmLight.Command.RelayCommand(() =>
+                {
+                    Cancel();
+                    AccountMessage.Send(false);
+                });
                 States = ComboFunctions.GetStatesList();
                 // Assigning the user here also starts the default outlet load through the setter.
                 CurrentUser = WebContext.Current.User;
@@ -70,8 +74,8 @@ namespace OnlineOrdering.ViewModels
         }
 
         /// <summary>
-        /// Rebuilds both address lines on every set. A null outlet leaves DefaultStoreAddress1 at
-        /// its previous value and shows the no-default-store text in line two.
+        /// Rebuilds both address lines on every set. A null outlet empties DefaultStoreAddress1 and
+        /// shows the no-default-store text in line two.
         /// </summary>
         public Outlet DefaultOutlet
         {
@@ -105,6 +109,7 @@ namespace OnlineOrdering.ViewModels
                 }
                 else
                 {
+                    DefaultStoreAddress1 = "";
                     DefaultStoreAddress2 = language.Get("NoDefaultStoreTest");
                 }
                 RaisePropertyChanged("DefaultOutlet");

@@ -172,7 +172,14 @@ namespace OnlineOrdering.ViewModels
             {
                 CurrentWebContext.Authentication.Logout((result) =>
                 {
-                    if (result.IsComplete)
+                    if (result.HasError)
+                    {
+                        // As on login: the error is shown and marked handled, and the user stays
+                        // logged in.
+                        dialog.ShowDialog("Logout Error", result.Error.Message, false, (r) => { });
+                        result.MarkErrorAsHandled();
+                    }
+                    else if (result.IsComplete)
                     {
                         Information = "";
                         // Restores the accessor lost when LoginInfo was replaced on login. Without

@@ -56,8 +56,8 @@ namespace OnlineOrdering.ViewModels
         {
             if (String.IsNullOrEmpty(propertyName))
             {
-                // Provide all the error collections.
-                return _currentErrors.Values;
+                // Provide all the errors of every property.
+                return _currentErrors.Values.SelectMany(e => e);
             }
             else // Provide the error collection for the requested property (if it has errors).
             {

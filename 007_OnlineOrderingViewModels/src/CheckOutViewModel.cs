@@ -657,6 +657,15 @@ namespace OnlineOrdering.ViewModels
 
             PaymentInProgress = true;
             DataService.SubmitChanges(submitCallBack =>
+            {
+                // An order the server did not save is not paid for.
+                if (submitCallBack.HasError)
+                {
+                    IsBusy = false;
+                    PaymentInProgress = false;
+                    dialog.ShowDialog(language.Get("ErrorCaption"), submitCallBack.Error.Message, false, r => { });
+                    return;
+                }
                 DataService.PingStore(CurrentOrder.nlOutletCode, pingCallBack =>
                 {
                     IsBusy = false;
@@ -676,7 +685,8 @@ namespace OnlineOrdering.ViewModels
                             CheckPaypalTransaction();
                     });
                     _pphelper.WaitForPayment(CurrentOrder, DataService);
-                }));
+                });
+            });
         }
 
         /// <summary>

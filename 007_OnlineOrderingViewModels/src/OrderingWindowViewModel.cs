@@ -138,15 +138,18 @@ namespace OnlineOrdering.ViewModels
                 //Commands
                 AddItemCmd = new RelayCommand(() =>
                 {
-                    // Cleared by whichever path AddOrderItem takes. When the order is found closed
-                    // it stays true until something else resets it.
+                    // Cleared by whichever path AddOrderItem takes, or here when the order is found
+                    // closed.
                     IsBusy = true;
                     // Every command that changes the order first asks the server whether it is
                     // still open. A closed order goes to the receipt instead of being edited.
                     DataService.IsOrderStillOpen(CurrentOrder, r =>
                         {
                             if (!r)
+                            {
+                                IsBusy = false;
                                 OrderIsClosed();
+                            }
                             else
                                 AddOrderItem();
                         });
@@ -208,14 +211,14 @@ namespace OnlineOrdering.ViewModels
                 {
                     if (SelectedGridItem == null)
                         return;
-                    // The order-open check runs asynchronously. SelectedGridItem is read again
-                    // inside the callback, so a selection change in between decides which item is
-                    // customised.
+                    // The order-open check runs asynchronously. A selection change in between
+                    // cancels the customise, so only the item the user chose is customised.
+                    var itemToCustomize = SelectedGridItem;
                     DataService.IsOrderStillOpen(CurrentOrder, r =>
                     {
                         if (!r)
                             OrderIsClosed();
-                        else
+                        else if (SelectedGridItem == itemToCustomize)
                             LoadModifyingItems(SelectedGridItem.nlSalesItem.Value);
                     });
                 }, () => 
@@ -963,9 +966,9 @@ namespace OnlineOrdering.ViewModels
                         IsReOrdering = false;
                         if (loadBehavior.HasError)
                         {
-                            // Assumes an error always carries at least one validation error.
-                            // Otherwise FirstOrDefault returns null and this throws.
-                            string error = loadBehavior.ValiationErrors.FirstOrDefault().ErrorMessage;
+                            // The first validation error's message, else the error's own.
+                            var validation = loadBehavior.ValiationErrors == null ? null : loadBehavior.ValiationErrors.FirstOrDefault();
+                            string error = validation != null ? validation.ErrorMessage : loadBehavior.Error.Message;
                             dialog.ShowDialog(language.Get("ErrorCaption"), error, false, d =>
                             {
                                 
@@ -994,7 +997,8 @@ namespace OnlineOrdering.ViewModels
                     if (loadBehavior.HasError)
                     {
 
-                        string error = loadBehavior.ValiationErrors.FirstOrDefault().ErrorMessage;
+                        var validation = loadBehavior.ValiationErrors == null ? null : loadBehavior.ValiationErrors.FirstOrDefault();
+                        string error = validation != null ? validation.ErrorMessage : loadBehavior.Error.Message;
                         dialog.ShowDialog("Error", error, false, d =>
                         {
 
@@ -1603,6 +1607,8 @@ namespace OnlineOrdering.ViewModels
                             CurrentOrder = io.Results.FirstOrDefault();
                             AddItem(itemToAdd);
                         }
+                        else
+                            dialog.ShowDialog(language.Get("ErrorCaption"), io.Error.Message, false, r => { });
                         IsBusy = false;
                     });
             }
@@ -1711,9 +1717,8 @@ namespace OnlineOrdering.ViewModels
                 }
                 else
                 {
-                    // This line assumes SelectedModifyingItems is non-null on success; that is not
-                    // guaranteed when its load failed or is still in flight.
-                    var wsi = SelectedModifyingItems.Where(r => r.IsSelected);
+                    // SelectedModifyingItems is null while its load is in flight or after it failed.
+                    var wsi = SelectedModifyingItems == null ? null : SelectedModifyingItems.Where(r => r.IsSelected);
 
                     //We need to see if the item is a package item
                     if (orderedItem.lPackageHeader.Value)
@@ -1923,10 +1928,9 @@ namespace OnlineOrdering.ViewModels
             SelectedMenu = parameter as WebSalesMenu;
 
 
-            // Selects the lowest-position item. The menu must have at least one item, otherwise
-            // salesItem is null and this line throws.
+            // Selects the lowest-position item. A menu with no items selects none.
             var salesItem = SelectedMenu.WebSalesMenuItems.OrderBy(q => q.nlPosition).FirstOrDefault();
-            SetSelectedSalesItem(salesItem, salesItem.nlItemType == 60 ? true : false);
+            SetSelectedSalesItem(salesItem, salesItem != null && salesItem.nlItemType == 60 ? true : false);
 
             if (ResetMenuItemScroll != null)
                 ResetMenuItemScroll(this, null);
@@ -2273,11 +2277,13 @@ namespace OnlineOrdering.ViewModels
 
         #region Overrides
         /// <summary>
-        /// Drops the data service reference and all messenger registrations, so this view model
-        /// stops receiving app messages.
+        /// Drops the data service reference, its busy handler and all messenger registrations, so
+        /// this view model stops receiving app messages.
         /// </summary>
         public override void Cleanup()
         {
+            if (DataService != null)
+                DataService.OnIsBusy -= DataService_OnIsBusy;
             DataService = null;
             Messenger.Default.Unregister(this);
             base.Cleanup();

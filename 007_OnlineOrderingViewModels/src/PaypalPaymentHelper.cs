@@ -96,9 +96,9 @@ namespace OnlineOrdering.ViewModels
                                                                                                                    }
                                                                                                                    else
                                                                                                                    {
-                                                                                                                       // The counter is reset from 22 back to 1 before each
-                                                                                                                       // increment, which keeps it between 2 and 22.
-                                                                                                                       if (retryCounter > 23 && OnPaymentError != null)
+                                                                                                                       // The 22nd poll without a payment times out. With no
+                                                                                                                       // error subscriber the counter goes back to 1 instead.
+                                                                                                                       if (retryCounter >= 22 && OnPaymentError != null)
                                                                                                                        {
                                                                                                                            OnPaymentError(new Exception("The payment has timed out"));
                                                                                                                        }
@@ -108,8 +108,9 @@ namespace OnlineOrdering.ViewModels
                                                                                                                            if (retryCounter == 22) retryCounter = 1;
                                                                                                                            retryCounter++;
                                                                                                                            // Restarting waits a further 10 seconds before the
-                                                                                                                           // next poll.
-                                                                                                                           paymentTimer.Start();
+                                                                                                                           // next poll, unless Dispose has dropped the timer.
+                                                                                                                           if (paymentTimer != null)
+                                                                                                                               paymentTimer.Start();
                                                                                                                        }
                                                                                                                    }
                                                                                                                }

@@ -31,9 +31,9 @@ namespace OnlineOrdering.Views
                 description = openOrderItem.tCellDescription;
             }
 
-            // Child lines without an adverb get "> ", e.g. "> Cheese". A null adverb fails == 0,
-            // so those lines get no marker.
-            if (openOrderItem.nlParentOrderItemNumber != 0 && openOrderItem.nlAdverbNumber == 0)
+            // Child lines without an adverb get "> ", e.g. "> Cheese". A null adverb counts as
+            // zero here too.
+            if (openOrderItem.nlParentOrderItemNumber != 0 && (openOrderItem.nlAdverbNumber ?? 0) == 0)
                 description = "> " + description;
 
             // Instructions go on a new, tab-indented line under the description.

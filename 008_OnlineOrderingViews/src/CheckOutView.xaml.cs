@@ -48,7 +48,7 @@ namespace OnlineOrdering.Views
             exstr = String.Format("{0}?OrderNumber={1}&OutletCode={2}&TradingDate={3:yyyy-MM-ddTHH:mm:ss}&UserId={4}",
                 exstr, vm.CurrentOrder.nlOrderNumber,
                 vm.CurrentOrder.nlOutletCode, vm.CurrentOrder.dTradingDate,
-                vm.CurrentUser.Name);
+                HttpUtility.UrlEncode(vm.CurrentUser.Name));
 
 
             if (!Application.Current.IsRunningOutOfBrowser)
@@ -71,6 +71,7 @@ namespace OnlineOrdering.Views
                 {
                     ViewModelLocator.DialogService.ShowDialog("Coupons", message, true, (d) =>
                     {
+                        vm.IsBusy = false;
                         if (d)
                         {
                             vm.CheckAdjustmentsAreStillValid((r) =>
@@ -146,10 +147,19 @@ namespace OnlineOrdering.Views
 
                     vm.DataService.SubmitChanges(lo =>
                     {
+                        // An order the server did not save is not paid for.
+                        if (lo.HasError)
+                        {
+                            vm.IsBusy = false;
+                            ViewModelLocator.DialogService.ShowDialog(vm.language.Get("ErrorCaption"), lo.Error.Message, false, (r) => { });
+                            return;
+                        }
+
                         // The store is pinged only after the save completes; an unreachable store
                         // cancels the payment and shows its address.
                         vm.DataService.PingStore(vm.CurrentOrder.nlOutletCode, (pingCallBack) =>
                         {
+                            vm.IsBusy = false;
                             if (!pingCallBack)
                             {
                                 vm.PaymentInProgress = false;

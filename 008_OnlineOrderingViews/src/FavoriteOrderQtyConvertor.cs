@@ -19,8 +19,8 @@ namespace OnlineOrdering.Views
             var item = (OnlineFavoriteItem)value;
             decimal qty;
             OnlineFavoriteItem mainItem = null;
-            // Modifier lines, with nlAdverbNumber above 0, show an empty quantity.
-            if (item.nlAdverbNumber <= 0)
+            // Modifier lines, with nlAdverbNumber above 0, and a null value show an empty quantity.
+            if (item != null && item.nlAdverbNumber <= 0)
             {
                
                 if (item != null)

@@ -38,9 +38,9 @@ namespace OnlineOrdering.Views
                             }
                             else
                             {
-                                // A line whose net or adjustment is null adds null, which Sum
-                                // skips, so that whole line drops out of the total.
-                                total = openOrder.OpenOrderItems.Select(q => q.ncNetTotal + q.ncTotalAdjustValue).Sum();
+                                // A null adjustment counts as zero; a line whose net is null adds
+                                // null, which Sum skips.
+                                total = openOrder.OpenOrderItems.Select(q => q.ncNetTotal + (q.ncTotalAdjustValue ?? 0)).Sum();
                             }
                         }
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -70,7 +71,9 @@ namespace OnlineOrdering.Views
          // With ShowScreen false, this only closes the open panel.
          AppMessages.AccountMessage.Register(this, (r) => { ClearChildWindows(); if (r.ShowScreen) { AccountView accountView = new AccountView(); ChildWindows.Add(accountView); } this.UpdateLayout(); });
          AppMessages.ShowHistoryMessage.Register(this, (r) => { ClearChildWindows(); if (r) { ChildWindows.Add(new RecentOrdersView()); } this.UpdateLayout(); });
-         AppMessages.CloseReceiptMessage.Register(this, (r) => { ClearChildWindows(); });
+         // The receipt's own close (true) removes the receipt, which may sit above another panel;
+         // logout (false) closes the open panel.
+         AppMessages.CloseReceiptMessage.Register(this, (r) => { if (r) ChildWindows.Remove(ChildWindows.OfType<ReceiptView>().LastOrDefault()); else ClearChildWindows(); });
          AppMessages.ShowCheckOutMessage.Register(this, (r) =>
          {
              ClearChildWindows();
@@ -161,6 +164,7 @@ namespace OnlineOrdering.Views
             // Four iterations, set before GoToState starts the storyboard, after which Completed
             // returns to Normal.
             sb.RepeatBehavior = new RepeatBehavior(4);
+            sb.Completed -= new EventHandler(sb_Completed);
             sb.Completed += new EventHandler(sb_Completed);
             VisualStateManager.GoToState(this, "HighlightStoreLocator", true);
         }

@@ -40,13 +40,12 @@ namespace OnlineOrdering.Views
 
                 Uri uri = null;
 
-                // The fallback depends on the value, not the filename, so an item with no image
-                // name yields the folder path alone.
-                if (value == null || string.IsNullOrEmpty(value.ToString()))
+                // A value with no image name, or no value, falls back to NoImage.png.
+                if (string.IsNullOrEmpty(filename))
                     return uri = new Uri(imagesFolder + "NoImage.png", UriKind.RelativeOrAbsolute);
                 else
                 {
-                    uri = new Uri(string.Format(imagesFolder + filename, new object[0]), UriKind.RelativeOrAbsolute);
+                    uri = new Uri(imagesFolder + filename, UriKind.RelativeOrAbsolute);
 
                     return uri;
                 }

@@ -40,8 +40,11 @@ namespace OnlineOrdering.Views
                 itemToDisplay = (OpenOrderItem)sender;
                 if (itemToDisplay.nlAdverbNumber != 0)
                     itemToDisplay = itemToDisplay.ParentItem();
-                // Setting SelectedItem raises SelectionChanged, which does the scrolling.
+                // Setting SelectedItem raises SelectionChanged, which does the scrolling; a row
+                // already selected raises none, so it is scrolled to here.
                 grdItems.SelectedItem = itemToDisplay;
+                if (itemToDisplay != null)
+                    grdItems_SelectionChanged(grdItems, null);
             }
         }
 
@@ -81,7 +84,7 @@ namespace OnlineOrdering.Views
             var item = (OpenOrderItem)value;
 
             OpenOrderItem parentItem = null;
-            if (item.nlAdverbNumber > 0)
+            if (item == null || item.nlAdverbNumber > 0)
                 return "";
             if (item != null)
                 parentItem = item.OpenOrder.OpenOrderItems
@@ -151,7 +154,7 @@ namespace OnlineOrdering.Views
             }
             else
                 val = item.tCellDescription;
-            if (item.nlParentOrderItemNumber != 0 && item.nlAdverbNumber == 0)
+            if (item.nlParentOrderItemNumber != 0 && (item.nlAdverbNumber ?? 0) == 0)
                 val = "> " + val;
             if (!string.IsNullOrEmpty(item.tOnlineInstructions))
                 val += string.Format("\r\n\t{0}", item.tOnlineInstructions);

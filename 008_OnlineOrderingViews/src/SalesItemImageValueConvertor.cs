@@ -28,9 +28,7 @@ namespace OnlineOrdering.Views
                     return uri = new Uri(imagesFolder + "NoImage.png", UriKind.RelativeOrAbsolute);
                 else
                 {
-                    // Format has no arguments, so braces in the folder or file name make it throw
-                    // a FormatException.
-                    uri = new Uri(string.Format(imagesFolder + value, new object[0]), UriKind.RelativeOrAbsolute);
+                    uri = new Uri(imagesFolder + value, UriKind.RelativeOrAbsolute);
 
                     return uri;
                 }

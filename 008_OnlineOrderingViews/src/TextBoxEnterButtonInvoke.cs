@@ -72,9 +72,10 @@ namespace OnlineOrdering.Views {
             // A disabled button is not clicked, just as a mouse click would do nothing.
             if (_peer != null && _peer.IsEnabled() == true) {
                 // Going through the Invoke pattern raises the button's click as a user click
-                // would.
+                // would; a button without it (a toggle button) is left alone.
                 IInvokeProvider peer = _peer.GetPattern(PatternInterface.Invoke) as IInvokeProvider;
-                peer.Invoke();
+                if (peer != null)
+                    peer.Invoke();
             }
         }
     }

@@ -48,10 +48,10 @@ namespace OnlineOrdering.Views {
         private void SetupHours() {
             ObservableCollection<string> hourCol = new ObservableCollection<string>();
             int hour = 13;
-            // Twelve-hour lists run 01 to 12; 24-hour lists run 01 to 23.
+            // Twelve-hour lists run 01 to 12; 24-hour lists run 00 to 23.
             if (Is24HourClock)
                 hour = 24;
-            for (int i = 1; i < hour; i++) {
+            for (int i = Is24HourClock ? 0 : 1; i < hour; i++) {
                 hourCol.Add(i.ToString().PadLeft(2, '0'));
             }
             HoursCollection = hourCol;
@@ -106,7 +106,7 @@ namespace OnlineOrdering.Views {
                 _selectedHour = value;
                 //if Time Of Day is 12AM, set CurrentDateTime and RaisePropertyChanged
                 //in order to reset to 12AM after Time Of Day changed when Time Of Day is 12AM
-                if (int.Parse(_selectedHour) == 12 && SelectedTimeOfDay == "AM") {
+                if (!Is24HourClock && int.Parse(_selectedHour) == 12 && SelectedTimeOfDay == "AM") {
                     // 12 AM is hour 0 of the day. The field holds "0" only while CurrentDateTime
                     // is assigned, so the change callback sees a mismatch with its computed 12.
                     // The field is then set back to "12" to match the list.
@@ -117,7 +117,7 @@ namespace OnlineOrdering.Views {
                     _selectedHour = "12";
                 }
                     //set hour based on Time Of Day
-                else if (SelectedTimeOfDay == "PM" && int.Parse(_selectedHour) < 12) {
+                else if (!Is24HourClock && SelectedTimeOfDay == "PM" && int.Parse(_selectedHour) < 12) {
                     // PM adds twelve, so "05" becomes hour 17. 12 PM fails the "< 12" test and
                     // stays hour 12 in the branch below.
                     CurrentDateTime = new DateTime(CurrentDateTime.Year, CurrentDateTime.Month,

@@ -39,6 +39,7 @@ namespace OnlineOrdering.Views
             // LoggedOut.
             Storyboard storyBoard = LayoutRoot.FindStoryboard("VisualStateGroup", "Highlight");
             storyBoard.RepeatBehavior = new RepeatBehavior(3);
+            storyBoard.Completed -= new EventHandler(highlightStoryBoard_Completed);
             storyBoard.Completed += new EventHandler(highlightStoryBoard_Completed);
 
             // Highlight is shown only when a user object exists and is not signed in; a signed-in

@@ -11,9 +11,9 @@ namespace OnlineOrdering.Tests
     /// </summary>
     internal static class Pump
     {
-        public static void Until(Func<bool> condition)
+        public static void Until(Func<bool> condition, int seconds = 10)
         {
-            var end = DateTime.Now.AddSeconds(10);
+            var end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out");

@@ -99,10 +99,7 @@ namespace OnlineOrdering.Tests
             Assert.True(open());
 
             ServerHost.MarkPayPalPaid(1, order.nlOrderNumber, order.dTradingDate);
-            var paid = DateTime.Now;
-            // PaypalPaymentHelper polls every 10 s, as long as one Until may wait: wait in two spans.
-            Until(() => closed != null || DateTime.Now > paid.AddSeconds(9));
-            Until(() => closed != null);
+            Until(() => closed != null, 20);                                // PaypalPaymentHelper polls every 10 s
             Assert.True(closed.CheckoutCompleted);
             Assert.Equal("PayPal payment of " + 10.80m.ToString("C") + " received", closed.PaymentInformation);
             Assert.False(open());
@@ -143,9 +140,7 @@ namespace OnlineOrdering.Tests
                 }
             };
             data.OnIsBusy += reopen;
-            var start = DateTime.Now;
-            Until(() => reopened != null || DateTime.Now > start.AddSeconds(9));
-            Until(() => reopened != null && !data.IsBusy);
+            Until(() => reopened != null && !data.IsBusy, 20);
             Assert.False(checkout._pphelper.IsRunning);
         }
 
@@ -157,11 +152,7 @@ namespace OnlineOrdering.Tests
             Until(() => payments.Response != null);
 
             // PaypalPaymentHelper polls every 10 s and gives up after the 22nd poll.
-            for (int span = 0; span < 30 && checkout.PayPalErrorMessage == ""; span++)
-            {
-                var start = DateTime.Now;
-                Until(() => checkout.PayPalErrorMessage != "" || DateTime.Now > start.AddSeconds(9));
-            }
+            Until(() => checkout.PayPalErrorMessage != "", 270);
             Assert.Equal("The payment has timed out", checkout.PayPalErrorMessage);
             Assert.False(checkout._pphelper.IsRunning);
             Assert.True(checkout.PayWithPaypalCmd.CanExecute(null));

@@ -87,9 +87,9 @@ namespace OnlineOrdering.Tests
                 });
         }
 
-        private static void Until(Func<bool> condition)
+        private static void Until(Func<bool> condition, int seconds = 10)
         {
-            Pump.Until(condition);
+            Pump.Until(condition, seconds);
         }
 
         private static OrderingWindowViewModel Ordering(int store)

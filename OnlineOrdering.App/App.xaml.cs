@@ -84,14 +84,14 @@ namespace OnlineOrdering
             }
             else
             {
-                ViewModelLocator.DataSource.PingStore(WebContext.Current.User.DefaultOutletStore, lo =>
+                ViewModelLocator.DataSource.PingStore(WebContext.Current.User.DefaultOutletStore, isOnline =>
 				{
-					if (lo == false)
+					if (isOnline == false)
 					{
-						var tt = new DialogService();
+						var dialog = new DialogService();
 						// After the offline warning is closed, SelectedStore is sent as 0 whatever
 						// the dialog result, leaving the user with no store.
-						tt.ShowDialog("Store Off-line", "Your default store is currently offline", false, result =>
+						dialog.ShowDialog("Store Off-line", "Your default store is currently offline", false, result =>
 						{
 							LoginChanged.Send(new LoginChangedMessage()
 							{
@@ -154,12 +154,12 @@ namespace OnlineOrdering
 				{
 					// Handlers are attached to both the window and the document, so Cleanup may
 					// run twice on one unload.
-					var b = HtmlPage.Window.AttachEvent("onbeforeunload", Application_BeforeExit);
-					b = HtmlPage.Document.AttachEvent("onbeforeunload", Application_BeforeExit);
+					HtmlPage.Window.AttachEvent("onbeforeunload", Application_BeforeExit);
+					HtmlPage.Document.AttachEvent("onbeforeunload", Application_BeforeExit);
 				}
 
-				var v = new OrderingWindow();
-				((BlankPage)RootVisual).LayoutRoot.Children.Add(v);
+				var orderingWindow = new OrderingWindow();
+				((BlankPage)RootVisual).LayoutRoot.Children.Add(orderingWindow);
             });
 
             // Subscribing before LoadConfig makes sure the completion handler is in place before

@@ -172,12 +172,12 @@ namespace Online.Mapping
                     brushes.Add(new SolidColorBrush(Colors.Blue));
                     brushes.Add(new SolidColorBrush(Colors.Black));
 
-                    Color c = Colors.Blue;
-                    SolidColorBrush solidColorBrush = new SolidColorBrush(c);
+                    Color routeColor = Colors.Blue;
+                    SolidColorBrush routeBrush = new SolidColorBrush(routeColor);
                     MapPolyline routeLine = new MapPolyline()
                     {
                         Locations = new LocationCollection(),
-                        Stroke = solidColorBrush,
+                        Stroke = routeBrush,
                         Opacity = .65,
                         StrokeThickness = 5
                     };

@@ -841,7 +841,7 @@ namespace OnlineOrdering.ViewModels
             // modifiers or masks. The order keys are filled in by AddItem.
             NewOrderItemInfo OrderItemInfo = new NewOrderItemInfo()
             {
-                ItemType = 50,
+                ItemType = (int)MenuItemType.SalesItem,
                 ItemCode = combo.nlPLUCode,
                 Quantity = Quantity,
                 ParentItemCode = 0,
@@ -1023,7 +1023,7 @@ namespace OnlineOrdering.ViewModels
                 return false;
             if (SelectedSalesItem == null)
                 return false;
-            if (SelectedSalesItem.nlItemType == 60)
+            if (SelectedSalesItem.nlItemType == (int)MenuItemType.Menu)
                 return false;
             else
                 if (DataService != null)
@@ -1109,7 +1109,7 @@ namespace OnlineOrdering.ViewModels
 
 
             //Load the Modifying Items for this sales item (WebSalesItemModifyingItems)
-            DataService.LoadSalesItemModifyingItems(groupItem.nlWebProductCode, 51, true, modifyingItemsResult =>
+            DataService.LoadSalesItemModifyingItems(groupItem.nlWebProductCode, (int)MenuItemType.Product, true, modifyingItemsResult =>
             {
                 if (modifyingItemsResult.HasError)
                 {
@@ -1120,7 +1120,7 @@ namespace OnlineOrdering.ViewModels
                     // Only type 51 rows for this exact product that are flagged for web display
                     // are kept. They are shown in descending description order, with nothing
                     // pre-selected.
-                    SelectedModifyingItems = modifyingItemsResult.Results.Where(q => q.nlItemCode == groupItem.nlWebProductCode && q.nlItemType == 51 && q.lWebMenuDisplay).OrderByDescending(q => q.FullDescription).ToObservableCollection();
+                    SelectedModifyingItems = modifyingItemsResult.Results.Where(q => q.nlItemCode == groupItem.nlWebProductCode && q.nlItemType == (int)MenuItemType.Product && q.lWebMenuDisplay).OrderByDescending(q => q.FullDescription).ToObservableCollection();
                     if (SelectedModifyingItems != null)
                     {
                         foreach (var item in SelectedModifyingItems)
@@ -1642,13 +1642,13 @@ namespace OnlineOrdering.ViewModels
                 if (SelectMenuItemType == MenuItemType.ProductGroup)
                 {
                     SalesItemCode = SelectedProductGroupItem.nlWebProductCode;
-                    SalesItemType = 51;
+                    SalesItemType = (int)MenuItemType.Product;
                     description = SelectedProductGroupItem.tDescription;
                 }
 
                 // Type 53 is a base item, ordered with a build mask from the group choices.
                 // OverrideModifierMask, when set, replaces the computed modifier mask.
-                if (SalesItemType == 53)
+                if (SalesItemType == (int)MenuItemType.BaseItem)
                 {
                     basemask = OrderFunctions.GenerateMask(SelectedBaseItemGroups);
                     if (!string.IsNullOrEmpty(OverrideModifierMask))
@@ -1785,7 +1785,7 @@ namespace OnlineOrdering.ViewModels
             IsBusy = true;
 
             int itemCode = pluCode;
-            int itemType = 50;
+            int itemType = (int)MenuItemType.SalesItem;
             DataService.NewOrderItem(new NewOrderItemInfo
             {
                 OrderNumber = CurrentOrder.nlOrderNumber,
@@ -1930,7 +1930,7 @@ namespace OnlineOrdering.ViewModels
 
             // Selects the lowest-position item. A menu with no items selects none.
             var salesItem = SelectedMenu.WebSalesMenuItems.OrderBy(q => q.nlPosition).FirstOrDefault();
-            SetSelectedSalesItem(salesItem, salesItem != null && salesItem.nlItemType == 60 ? true : false);
+            SetSelectedSalesItem(salesItem, salesItem != null && salesItem.nlItemType == (int)MenuItemType.Menu ? true : false);
 
             if (ResetMenuItemScroll != null)
                 ResetMenuItemScroll(this, null);
@@ -2037,7 +2037,7 @@ namespace OnlineOrdering.ViewModels
                 //If this is a sub menu display it now
                 switch (SelectedSalesItem.nlItemType)
                 {
-                    case 60:
+                    case (int)MenuItemType.Menu:
                         SelectMenuItemType = MenuItemType.Menu;
                         // Type 60 opens the matching sub menu and pushes the current one onto the
                         // breadcrumb history. Re-opening the same menu does not push it.
@@ -2048,7 +2048,7 @@ namespace OnlineOrdering.ViewModels
                             SetSelectedMenu(menu, false);
                         }
                         break;
-                    case 51:
+                    case (int)MenuItemType.Product:
                         SelectMenuItemType = MenuItemType.Product;
                         //If this is a product load any product modifiers
                         DataService.LoadProductModifiers(selectedItem.nlItemCode, CurrentSelectedOutlet, lo =>
@@ -2068,7 +2068,7 @@ namespace OnlineOrdering.ViewModels
                             }
                         });
                         break;
-                    case 52:
+                    case (int)MenuItemType.ProductGroup:
                         SelectMenuItemType = MenuItemType.ProductGroup;
                         //Get the product groups and first product group child items
                         DataService.LoadProductGroup(selectedItem.nlItemCode, CurrentSelectedOutlet, lo =>
@@ -2083,7 +2083,7 @@ namespace OnlineOrdering.ViewModels
                             });
                         break;
 
-                    case 53:
+                    case (int)MenuItemType.BaseItem:
                         
                         SelectMenuItemType = MenuItemType.BaseItem;
                         DataService.LoadBaseItemGroup(selectedItem.nlItemCode, lo =>

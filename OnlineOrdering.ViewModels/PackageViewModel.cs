@@ -322,7 +322,7 @@ namespace OnlineOrdering.ViewModels
                 OrderNumber = order.nlOrderNumber,
                 OutletCode = order.nlOutletCode,
                 TradingDate = order.dTradingDate,
-                ItemType = 50,
+                ItemType = (int)MenuItemType.SalesItem,
                 ItemCode = item.nlPLUCode,
                 Quantity = _package.ParentQuantity,
                 ParentItemCode = _package.PackageItem.nlOrderItemNumber,

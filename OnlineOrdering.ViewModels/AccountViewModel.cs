@@ -33,7 +33,7 @@ namespace OnlineOrdering.ViewModels
                 DataService = ViewModelLocator.DataSource;
                 ResetPasswordCmd = new GalaSoft.MvvmLight.Command.RelayCommand(ResetPassword);
                 ChangePasswordCmd = new GalaSoft.MvvmLight.Command.RelayCommand(ChangePassword);
-                ChangeCastleCmd = new GalaSoft.MvvmLight.Command.RelayCommand(ChangeCastle);
+                ChangeStoreCmd = new GalaSoft.MvvmLight.Command.RelayCommand(ChangeStore);
                 OKCmd = new GalaSoft.MvvmLight.Command.RelayCommand<DataForm>(SaveChanges);
                 CancelCmd = new GalaSoft.MvvmLight.Command.RelayCommand(() =>
                 {
@@ -139,7 +139,7 @@ namespace OnlineOrdering.ViewModels
         public GalaSoft.MvvmLight.Command.RelayCommand ChangePasswordCmd { get; set; }
         public GalaSoft.MvvmLight.Command.RelayCommand ResetPasswordCmd { get; set; }
 
-        public GalaSoft.MvvmLight.Command.RelayCommand ChangeCastleCmd { get; set; }
+        public GalaSoft.MvvmLight.Command.RelayCommand ChangeStoreCmd { get; set; }
 
         public GalaSoft.MvvmLight.Command.RelayCommand<DataForm> OKCmd { get; set; }
         public GalaSoft.MvvmLight.Command.RelayCommand CancelCmd { get; set; }
@@ -249,16 +249,16 @@ namespace OnlineOrdering.ViewModels
         /// skipped and the parts are joined by commas, for example "100 Example Street,Suite
         /// 1,Sampletown,NH,00000".
         /// </summary>
-        private void ChangeCastle()
+        private void ChangeStore()
         {
-            string castleAddress = "";
-            if (!string.IsNullOrEmpty(CurrentUser.Address)) castleAddress += CurrentUser.Address + ",";
-            if(!string.IsNullOrEmpty(CurrentUser.Address2)) castleAddress += CurrentUser.Address2 + ",";
-            if (!string.IsNullOrEmpty(CurrentUser.City)) castleAddress += CurrentUser.City + ",";
-            if (!string.IsNullOrEmpty(CurrentUser.State)) castleAddress += CurrentUser.State + ",";
-            if (!string.IsNullOrEmpty(CurrentUser.Zipcode)) castleAddress += CurrentUser.Zipcode + ",";
-            castleAddress = castleAddress.TrimEnd(',');
-            storeLocatorService.ShowDialog(new ShowStoreLocatorMessage {Title = language.Get("SelectDefaultStoreWindowCaption"), LevelCode = 0,  SearchAddress = castleAddress, SearchBySelectedAddress = true}, result =>
+            string searchAddress = "";
+            if (!string.IsNullOrEmpty(CurrentUser.Address)) searchAddress += CurrentUser.Address + ",";
+            if(!string.IsNullOrEmpty(CurrentUser.Address2)) searchAddress += CurrentUser.Address2 + ",";
+            if (!string.IsNullOrEmpty(CurrentUser.City)) searchAddress += CurrentUser.City + ",";
+            if (!string.IsNullOrEmpty(CurrentUser.State)) searchAddress += CurrentUser.State + ",";
+            if (!string.IsNullOrEmpty(CurrentUser.Zipcode)) searchAddress += CurrentUser.Zipcode + ",";
+            searchAddress = searchAddress.TrimEnd(',');
+            storeLocatorService.ShowDialog(new ShowStoreLocatorMessage {Title = language.Get("SelectDefaultStoreWindowCaption"), LevelCode = 0,  SearchAddress = searchAddress, SearchBySelectedAddress = true}, result =>
                                                                                                                    {
                                                                                                                        // A result of 0 means no store was chosen. Picking
                                                                                                                        // the current store again does not cause a save or a

@@ -44,7 +44,7 @@ namespace OnlineOrdering.ViewModels
           
             RegisterCmd = new RelayCommand<DataForm>(ProcessRegistration, (r) => CaptchaResult);           
             CancelCmd = new RelayCommand(() => AppMessages.ShowRegistrationScreen.Send(false));
-            SelectStoreCmd = new RelayCommand(ChangeCastle);
+            SelectStoreCmd = new RelayCommand(ChangeStore);
 
             userRegistrationContext = new UserRegistrationContext();
 
@@ -213,7 +213,7 @@ namespace OnlineOrdering.ViewModels
 
         #endregion Properties
 
-        private void ChangeCastle()
+        private void ChangeStore()
         {
             string _fullAddress = "";
             if (!String.IsNullOrEmpty(RegistrationInformation.Address))

@@ -198,8 +198,7 @@ namespace OnlineOrdering.ViewModels
         private void SaveChanges(DataForm form)
         {
             OrderFunctions.Validate(CurrentUser);
-            var validated = form.ValidateItem();
-            if (validated)
+            if (form.ValidateItem())
             {
                 // Saves through the authentication service, which persists the whole current user.
                 WebContext.Current.Authentication.SaveUser(true);

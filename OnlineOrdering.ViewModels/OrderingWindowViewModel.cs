@@ -2255,8 +2255,7 @@ namespace OnlineOrdering.ViewModels
 
                     if (parentItem != null)
                     {
-                        var pkgItem = parentItem.IsPackageItem();
-                        if (pkgItem)
+                        if (parentItem.IsPackageItem())
                         {
                             AppMessages.PackageItemDeleted.Send(new PackageItemDeletedMessage()
                             {

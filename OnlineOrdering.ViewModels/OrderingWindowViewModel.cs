@@ -961,14 +961,14 @@ namespace OnlineOrdering.ViewModels
                 //we want to use the store in this favourite, not the store that they are currently using
                 CurrentSelectedOutlet = item.nlOutletCode;
                 DataService.ReOrderFavorite(item.nlFavoriteCode, CurrentSelectedOutlet, OrderFunctions.GetUtcOffSet(DateTime.Now),
-                    loadBehavior =>
+                    reOrderResult =>
                     {
                         IsReOrdering = false;
-                        if (loadBehavior.HasError)
+                        if (reOrderResult.HasError)
                         {
                             // The first validation error's message, else the error's own.
-                            var validation = loadBehavior.ValiationErrors == null ? null : loadBehavior.ValiationErrors.FirstOrDefault();
-                            string error = validation != null ? validation.ErrorMessage : loadBehavior.Error.Message;
+                            var validation = reOrderResult.ValiationErrors == null ? null : reOrderResult.ValiationErrors.FirstOrDefault();
+                            string error = validation != null ? validation.ErrorMessage : reOrderResult.Error.Message;
                             dialog.ShowDialog(language.Get("ErrorCaption"), error, false, d =>
                             {
                                 
@@ -976,7 +976,7 @@ namespace OnlineOrdering.ViewModels
                         }
                         else
                         {
-                            CurrentOrder = loadBehavior.Results.FirstOrDefault();
+                            CurrentOrder = reOrderResult.Results.FirstOrDefault();
                             RaisePropertyChanged("CurrentOrder");                            
                         }
                     });
@@ -991,14 +991,14 @@ namespace OnlineOrdering.ViewModels
             DataService.SubmitChanges(r =>
             {
                 DataService.ReOrderClosedOrder(item.nlOrderNumber, item.nlOutletCode, item.dTradingDate, CurrentSelectedOutlet, OrderFunctions.GetUtcOffSet(DateTime.Now),
-                loadBehavior =>
+                reOrderResult =>
                 {
                     IsReOrdering = false;
-                    if (loadBehavior.HasError)
+                    if (reOrderResult.HasError)
                     {
 
-                        var validation = loadBehavior.ValiationErrors == null ? null : loadBehavior.ValiationErrors.FirstOrDefault();
-                        string error = validation != null ? validation.ErrorMessage : loadBehavior.Error.Message;
+                        var validation = reOrderResult.ValiationErrors == null ? null : reOrderResult.ValiationErrors.FirstOrDefault();
+                        string error = validation != null ? validation.ErrorMessage : reOrderResult.Error.Message;
                         dialog.ShowDialog("Error", error, false, d =>
                         {
 
@@ -1006,7 +1006,7 @@ namespace OnlineOrdering.ViewModels
                     }
                     else
                     {
-                        CurrentOrder = loadBehavior.Results.FirstOrDefault();
+                        CurrentOrder = reOrderResult.Results.FirstOrDefault();
                         RaisePropertyChanged("CurrentOrder");
                     }
                 });
@@ -1746,11 +1746,11 @@ namespace OnlineOrdering.ViewModels
                             };
 
                             //Check if there are any auto package items added (we will only need to pass in one as the rest will be packaged together)
-                            var item = CurrentOrder.OpenOrderItems.Where(q=> q.nlParentOrderItemNumber == CurrentPackageHeaderItem.nlOrderItemNumber && q.lPackageHeader == false).ToList();
-                            if (item != null && item.Count > 0)
+                            var autoAddedItems = CurrentOrder.OpenOrderItems.Where(q=> q.nlParentOrderItemNumber == CurrentPackageHeaderItem.nlOrderItemNumber && q.lPackageHeader == false).ToList();
+                            if (autoAddedItems != null && autoAddedItems.Count > 0)
                             {
-                                AutoAddedPackageItemsMessage msg2 = new AutoAddedPackageItemsMessage(){ AutoAddedItems = item, PackageMessage = msg};
-                                AppMessages.PackageAutoItemAddedMessage.Send(msg2);
+                                AutoAddedPackageItemsMessage autoAddedMessage = new AutoAddedPackageItemsMessage(){ AutoAddedItems = autoAddedItems, PackageMessage = msg};
+                                AppMessages.PackageAutoItemAddedMessage.Send(autoAddedMessage);
                                 AppMessages.OrderPackage.Send(msg);
                             }
                             else

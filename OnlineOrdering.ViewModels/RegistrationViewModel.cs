@@ -215,25 +215,25 @@ namespace OnlineOrdering.ViewModels
 
         private void ChangeStore()
         {
-            string _fullAddress = "";
+            string fullAddress = "";
             if (!String.IsNullOrEmpty(RegistrationInformation.Address))
-                _fullAddress = _fullAddress + RegistrationInformation.Address + ",";
+                fullAddress = fullAddress + RegistrationInformation.Address + ",";
             if (!String.IsNullOrEmpty(RegistrationInformation.Address2))
-                _fullAddress = _fullAddress + RegistrationInformation.Address2 + ",";
+                fullAddress = fullAddress + RegistrationInformation.Address2 + ",";
             if (!String.IsNullOrEmpty(RegistrationInformation.City))
-                _fullAddress = _fullAddress + RegistrationInformation.City + ",";
+                fullAddress = fullAddress + RegistrationInformation.City + ",";
             if (!String.IsNullOrEmpty(RegistrationInformation.State))
-                _fullAddress = _fullAddress + RegistrationInformation.State + ",";
+                fullAddress = fullAddress + RegistrationInformation.State + ",";
             if (!String.IsNullOrEmpty(RegistrationInformation.ZipCode))
-                _fullAddress = _fullAddress + RegistrationInformation.ZipCode + ",";
+                fullAddress = fullAddress + RegistrationInformation.ZipCode + ",";
             // Empty parts are skipped and the trailing comma removed. For example Address "1 Main
             // St", City "Springfield" and ZipCode "12345" give "1 Main St,Springfield,12345".
-            _fullAddress = _fullAddress.TrimEnd(',');
+            fullAddress = fullAddress.TrimEnd(',');
 
             // Normal is true only when no address part was entered. Address search is used only
             // above 4 characters, so a lone state such as "NY" falls back to a normal search.
             // State starts as the first list entry, so the address is seldom empty.
-            storeLocatorService.ShowDialog(new ShowStoreLocatorMessage() { Normal = string.IsNullOrEmpty(_fullAddress) ? true : false, SearchAddress = _fullAddress, SearchBySelectedAddress = (string.IsNullOrEmpty(_fullAddress) || _fullAddress.Length <= 4) ? false : true, Title = language.Get("SelectDefaultStoreText") }
+            storeLocatorService.ShowDialog(new ShowStoreLocatorMessage() { Normal = string.IsNullOrEmpty(fullAddress) ? true : false, SearchAddress = fullAddress, SearchBySelectedAddress = (string.IsNullOrEmpty(fullAddress) || fullAddress.Length <= 4) ? false : true, Title = language.Get("SelectDefaultStoreText") }
                 , result =>
                 {
                     // A result of 0 means nothing was chosen. Re-picking the current store is

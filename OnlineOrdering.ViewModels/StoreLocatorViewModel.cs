@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows;
 using Infragistics.Controls.Maps;
 using Online.SolleVia.Data.Web;
-// 007's namespace GeoData (the route's JSON) hides 004's entity GeoData here; the alias names the JSON.
+// The namespace GeoData (the route's JSON) hides the entity Online.SolleVia.Data.Web.GeoData here; the alias names the JSON.
 using Route = GeoData.RootObject;
 
 namespace OnlineOrdering.ViewModels

@@ -678,10 +678,7 @@ namespace OnlineOrdering.ViewModels
                     _selectedItemProductModifiers = value;
                 else
                 {
-                    List<OnlineProductModifier> list = value.OrderBy(q => q.nlOrder).ToList();
-
-
-                    _selectedItemProductModifiers = list.ToObservableCollection();
+                    _selectedItemProductModifiers = value.OrderBy(q => q.nlOrder).ToObservableCollection();
 
                     //Select the default modifier
                     if (_selectedItemProductModifiers.Count > 0)

@@ -75,7 +75,7 @@ namespace OnlineOrdering.Views
                 childWindow.Closed -= DialogClosed;
                 // A window closed without a result, such as via its close button, reports false to
                 // the caller.
-                childWindow.CloseAction((bool)(childWindow.DialogResult ?? false));
+                childWindow.CloseAction(childWindow.DialogResult ?? false);
             }
         }
 

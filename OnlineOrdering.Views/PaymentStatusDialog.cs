@@ -44,7 +44,7 @@ namespace OnlineOrdering.Views
                 childWindow.Closed -= DialogClosed;
                 // A null DialogResult, as when the window is closed without a button, is reported
                 // to the caller as false.
-                childWindow.CloseAction((bool)(childWindow.DialogResult ?? false));
+                childWindow.CloseAction(childWindow.DialogResult ?? false);
             }
         }
 

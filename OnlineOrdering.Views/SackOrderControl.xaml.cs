@@ -174,7 +174,7 @@ namespace OnlineOrdering.Views
                                object parameter, System.Globalization.CultureInfo culture)
         {
             // A null value gives null. Every other path returns a string.
-            var item = (OpenOrderItem)null;
+            OpenOrderItem item = null;
             OpenOrderItem parentItem = null;
             if (value != null)
             {

@@ -38,16 +38,12 @@ namespace OnlineOrdering.Views
                     if (value2.Items.Count > 0) filename = value2.Items.OrderBy(q => q.nlGroupSequence).FirstOrDefault().tImageName;
                 }
 
-                Uri uri = null;
-
                 // A value with no image name, or no value, falls back to NoImage.png.
                 if (string.IsNullOrEmpty(filename))
-                    return uri = new Uri(imagesFolder + "NoImage.png", UriKind.RelativeOrAbsolute);
+                    return new Uri(imagesFolder + "NoImage.png", UriKind.RelativeOrAbsolute);
                 else
                 {
-                    uri = new Uri(imagesFolder + filename, UriKind.RelativeOrAbsolute);
-
-                    return uri;
+                    return new Uri(imagesFolder + filename, UriKind.RelativeOrAbsolute);
                 }
 
             }

@@ -23,14 +23,11 @@ namespace OnlineOrdering.Views
             {
                 var imagesFolder = ConfigurationSettings.AppSettings["ImagesFolder"];
 
-                Uri uri = null;
                 if (value == null || string.IsNullOrEmpty(value.ToString()))
-                    return uri = new Uri(imagesFolder + "NoImage.png", UriKind.RelativeOrAbsolute);
+                    return new Uri(imagesFolder + "NoImage.png", UriKind.RelativeOrAbsolute);
                 else
                 {
-                    uri = new Uri(imagesFolder + value, UriKind.RelativeOrAbsolute);
-
-                    return uri;
+                    return new Uri(imagesFolder + value, UriKind.RelativeOrAbsolute);
                 }
             }
 

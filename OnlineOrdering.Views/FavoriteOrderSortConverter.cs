@@ -21,10 +21,10 @@ namespace OnlineOrdering.Views {
             var level0Items = items.Where(p => p.nlParentOrderItemNumber == 0).OrderBy(p => p.nlOrderItemNumber).ToList();
             var otherItems = items.Where(p => p.nlParentOrderItemNumber != 0).OrderBy(p => p.nlOrderItemNumber).ToList();
             while (level0Items != null && level0Items.Count > 0) {
-                var q = level0Items.FirstOrDefault();
-                result.Add(q);
-                level0Items.Remove(q);
-                var level1Items = otherItems.Where(p => p.nlParentOrderItemNumber == q.nlOrderItemNumber).OrderBy(p => p.nlOrderItemNumber).ToList();
+                var level0Item = level0Items.FirstOrDefault();
+                result.Add(level0Item);
+                level0Items.Remove(level0Item);
+                var level1Items = otherItems.Where(p => p.nlParentOrderItemNumber == level0Item.nlOrderItemNumber).OrderBy(p => p.nlOrderItemNumber).ToList();
                 foreach (var level1Item in level1Items) {
                     result.Add(level1Item);
                     // Placed children are removed so later lookups search fewer items.

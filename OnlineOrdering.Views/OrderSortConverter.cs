@@ -59,8 +59,8 @@ namespace OnlineOrdering.Views
             {
                 // SortCode is written back onto the matching entity in the source collection.
                 // Example: lines placed as main 1, child 1a, main 2 get SortCode 0, 1, 2.
-                var _result = openOrderItems.Where(q => q.nlOrderItemNumber == result[i].nlOrderItemNumber).FirstOrDefault();
-                _result.SortCode = i;
+                var orderItem = openOrderItems.Where(q => q.nlOrderItemNumber == result[i].nlOrderItemNumber).FirstOrDefault();
+                orderItem.SortCode = i;
             }
 
             // The returned sequence holds the original entities ordered by SortCode, not the

@@ -30,16 +30,16 @@ namespace OnlineOrdering.Views
                 // sequence hits the catch and yields null.
                 if (value == null) return value;
 
-                var isCol = (IEnumerable<object>)value;
-                var backButtons = isCol.OfType<PackageGroupBackButton>();
-                var items = isCol.OfType<OnlinePackageItem>();
-                var groups = isCol.OfType<PackageProductGroup>();
+                var collection = (IEnumerable<object>)value;
+                var backButtons = collection.OfType<PackageGroupBackButton>();
+                var items = collection.OfType<OnlinePackageItem>();
+                var groups = collection.OfType<PackageProductGroup>();
 
                 List<PackageSortItem> ps = new List<PackageSortItem>();
 
                 // Back buttons get Order -1, so they come before any group or item whose key is
                 // zero or more.
-                if (backButtons != null) foreach (var group in backButtons) ps.Add(new PackageSortItem { Order = -1, Item = group });
+                if (backButtons != null) foreach (var backButton in backButtons) ps.Add(new PackageSortItem { Order = -1, Item = backButton });
                 if (groups != null) foreach (var group in groups.OrderBy(q => q.nlOrder)) ps.Add(new PackageSortItem { Order = group.nlOrder, Item = group });
                 // Items are keyed by nlGroupSequence, not nlOrder, so they interleave with groups
                 // by that value; the stable sort keeps the nlOrder pre-sort for ties.

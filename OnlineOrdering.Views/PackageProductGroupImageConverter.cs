@@ -32,10 +32,10 @@ namespace OnlineOrdering.Views
 
                 if (value is PackageProductGroup)
                 {
-                    var value2 = (PackageProductGroup)value;
+                    var group = (PackageProductGroup)value;
                     // A group shows the image of its item with the lowest nlGroupSequence; an
                     // empty group keeps an empty filename.
-                    if (value2.Items.Count > 0) filename = value2.Items.OrderBy(q => q.nlGroupSequence).FirstOrDefault().tImageName;
+                    if (group.Items.Count > 0) filename = group.Items.OrderBy(q => q.nlGroupSequence).FirstOrDefault().tImageName;
                 }
 
                 // A value with no image name, or no value, falls back to NoImage.png.

@@ -35,18 +35,18 @@ namespace OnlineOrdering.Views
         /// </summary>
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            System.Net.WebClient w = new System.Net.WebClient();
-            string exstr = w.BaseAddress;
+            System.Net.WebClient webClient = new System.Net.WebClient();
+            string url = webClient.BaseAddress;
             // The page URL is derived from the XAP's own address by cutting at
             // "clientbin/onlineordering.xap"; IndexOf returns -1 if that text is absent, and
             // Substring then throws.
-            int extensionpos = exstr.ToLower().IndexOf("clientbin/onlineordering.xap");
-            exstr = exstr.Substring(0,  extensionpos) + "paypaloutofbrowser.aspx";
+            int extensionpos = url.ToLower().IndexOf("clientbin/onlineordering.xap");
+            url = url.Substring(0,  extensionpos) + "paypaloutofbrowser.aspx";
 
             // Built before the mode check because only the out-of-browser branch opens it; the
             // trading date uses a sortable format so the page can parse it.
-            exstr = String.Format("{0}?OrderNumber={1}&OutletCode={2}&TradingDate={3:yyyy-MM-ddTHH:mm:ss}&UserId={4}",
-                exstr, vm.CurrentOrder.nlOrderNumber,
+            url = String.Format("{0}?OrderNumber={1}&OutletCode={2}&TradingDate={3:yyyy-MM-ddTHH:mm:ss}&UserId={4}",
+                url, vm.CurrentOrder.nlOrderNumber,
                 vm.CurrentOrder.nlOutletCode, vm.CurrentOrder.dTradingDate,
                 HttpUtility.UrlEncode(vm.CurrentUser.Name));
 
@@ -142,7 +142,7 @@ namespace OnlineOrdering.Views
 
                     // The page opens before the order is saved, so it may load before
                     // SubmitChanges finishes.
-                    CommonHelper.OpenURL(exstr);
+                    CommonHelper.OpenURL(url);
 
 
                     vm.DataService.SubmitChanges(lo =>

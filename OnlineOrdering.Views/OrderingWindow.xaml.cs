@@ -40,7 +40,7 @@ namespace OnlineOrdering.Views
              InitializeComponent();
              // DataContext must already be an OrderingWindowViewModel once InitializeComponent
              // returns, or this cast throws.
-             var x = (OrderingWindowViewModel)DataContext;
+             var viewModel = (OrderingWindowViewModel)DataContext;
              //Since we have seperate views inside the orderingwindow viewmodel
              ChildWindowHolder.DataContext = this;
              imgLogo.Source=new BitmapImage(new Uri("/images/logo.png",UriKind.Relative));
@@ -130,7 +130,7 @@ namespace OnlineOrdering.Views
          #endregion
 
              // Scrolls the items list back to the top whenever the view model asks.
-             x.ResetMenuItemScroll += (s, e) =>
+             viewModel.ResetMenuItemScroll += (s, e) =>
                  {
                      lstItemsScrollViewer.ScrollToVerticalOffset(0);
                  };
@@ -145,13 +145,13 @@ namespace OnlineOrdering.Views
         {
             if (ChildWindows.Count > 0)
             {
-                var c = ChildWindows[0];
+                var firstWindow = ChildWindows[0];
                 // Leaving checkout puts the order back to the Order step, and this is sent before the
                 // view is removed.
-                if (c is Views.CheckOutView)
+                if (firstWindow is Views.CheckOutView)
                     AppMessages.ChangeOrderStatus.Send(OrderStatus.Order);
                 ChildWindows.Remove(ChildWindows[0]);
-                c = null;
+                firstWindow = null;
                 
             }
             this.UpdateLayout();

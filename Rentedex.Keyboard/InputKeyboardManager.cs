@@ -72,7 +72,7 @@ namespace Rentedex.Keyboard
             {
                 // Read once so every keyboard receives the same state for this change.
                 bool inFullScreenMode = Application.Current.Host.Content.IsFullScreen;
-                List<WeakReference> aliveKeyboards = new List<WeakReference>();
+                List<WeakReference> deadKeyboards = new List<WeakReference>();
                 foreach (var reference in _registeredKeyboards)
                 {
                     // Target is read into a local before IsAlive is tested, so a keyboard cannot
@@ -85,16 +85,16 @@ namespace Rentedex.Keyboard
                     }
                     else
                     {
-                        // Despite its name, this list collects references whose keyboard has been
-                        // collected, so they can be removed.
-                        aliveKeyboards.Add(reference);
+                        // This list collects references whose keyboard has been collected, so they
+                        // can be removed.
+                        deadKeyboards.Add(reference);
                     }
                 }
                 // Removal happens after the loop, because changing _registeredKeyboards inside the
                 // foreach would throw.
-                foreach (var aliveKeyboard in aliveKeyboards)
+                foreach (var deadKeyboard in deadKeyboards)
                 {
-                    _registeredKeyboards.Remove(aliveKeyboard);
+                    _registeredKeyboards.Remove(deadKeyboard);
                 }
             }
         }

@@ -32,8 +32,8 @@ namespace Rentedex.Keyboard
                 {
                     // On a Canvas an explicit Width or Height wins. NaN means the size is unset
                     // (Auto), so the actual size is kept.
-                    width = Double.IsNaN(element.Width) ? width : (double)element.Width;
-                    height = Double.IsNaN(element.Height) ? height : (double)element.Height;
+                    width = Double.IsNaN(element.Width) ? width : element.Width;
+                    height = Double.IsNaN(element.Height) ? height : element.Height;
                 }
                 else
                 {

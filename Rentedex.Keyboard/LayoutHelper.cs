@@ -38,9 +38,8 @@ namespace Rentedex.Keyboard
                 else
                 {
                     // Not sure why we need to do this...perhaps as a side-effect of GetPosition
-                    Size size = element.RenderSize;
                     // Outside a Canvas, Image and MediaElement take their rendered size.
-                    width = size.Width;
+                    width = element.RenderSize.Width;
                     height = element.RenderSize.Height;
                 }
             }

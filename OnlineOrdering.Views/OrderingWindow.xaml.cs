@@ -8,7 +8,6 @@ using OnlineOrdering.ViewModels;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.Windows.Media;
-using OnlineOrdering.ViewModels;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Media.Imaging;
 using Online.SolleVia.Data.Web;
